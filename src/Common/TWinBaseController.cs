@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 
+using Quest.Tuning.Common.Business.Connection;
 using Quest.Tuning.Common.DebugLog;
 using Quest.Tuning.Oracle.Common;
 
@@ -243,8 +244,7 @@ namespace Quest.Tuning.Common
 			string _Reply = TXMLOperator.Reply(TMessageType.Waiting, null);
 			PassReply(_Command, _Message, _Reply);
 
-			// An empty profile names no connection, so there is nothing to check.
-			if (!String.IsNullOrEmpty(aItem.Profile) && (FProfileCheck != null) && !FProfileCheck(aItem.Profile))
+			if (!TConnectionProfile.IsEmpty(aItem.Profile) && (FProfileCheck != null) && !FProfileCheck(aItem.Profile))
 			{
 				PassReply(_Command, _Message, TXMLOperator.Reply(TMessageType.Invalid, null));
 			}
