@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors
 		private RepositoryItemTextEdit FProperties;
 		private string FLastText = "";
 		private bool FSetting;
+		internal MethodInvoker FBeforeLeave;
 
 		public TextEdit() : this(null) { }
 
@@ -79,7 +80,13 @@ namespace DevExpress.XtraEditors
 		}
 
 		protected override void OnEnter(EventArgs e) { FProperties.RaiseEnter(this); base.OnEnter(e); }
-		protected override void OnLeave(EventArgs e) { FProperties.RaiseLeave(this); base.OnLeave(e); }
+
+		protected override void OnLeave(EventArgs e)
+		{
+			if (FBeforeLeave != null) FBeforeLeave();
+			FProperties.RaiseLeave(this);
+			base.OnLeave(e);
+		}
 		protected override void OnValidating(CancelEventArgs e) { FProperties.RaiseValidating(this, e); base.OnValidating(e); }
 	}
 
@@ -187,6 +194,8 @@ namespace DevExpress.XtraEditors
 		private string FLastText = "";
 		private bool FSetting;
 
+		internal MethodInvoker FBeforeLeave;
+
 		public ComboBoxEdit()
 		{
 			FProperties.FOnChanged = ApplyProperties;
@@ -259,7 +268,13 @@ namespace DevExpress.XtraEditors
 		}
 
 		protected override void OnEnter(EventArgs e) { FProperties.RaiseEnter(this); base.OnEnter(e); }
-		protected override void OnLeave(EventArgs e) { FProperties.RaiseLeave(this); base.OnLeave(e); }
+
+		protected override void OnLeave(EventArgs e)
+		{
+			if (FBeforeLeave != null) FBeforeLeave();
+			FProperties.RaiseLeave(this);
+			base.OnLeave(e);
+		}
 		protected override void OnValidating(CancelEventArgs e) { FProperties.RaiseValidating(this, e); base.OnValidating(e); }
 	}
 
@@ -269,6 +284,7 @@ namespace DevExpress.XtraEditors
 		private RepositoryItemLookUpEdit FProperties;
 		private string FLastText = "";
 		private bool FSetting;
+		internal MethodInvoker FBeforeLeave;
 
 		public LookUpEdit() : this(null) { }
 
@@ -350,7 +366,13 @@ namespace DevExpress.XtraEditors
 		}
 
 		protected override void OnEnter(EventArgs e) { FProperties.RaiseEnter(this); base.OnEnter(e); }
-		protected override void OnLeave(EventArgs e) { FProperties.RaiseLeave(this); base.OnLeave(e); }
+
+		protected override void OnLeave(EventArgs e)
+		{
+			if (FBeforeLeave != null) FBeforeLeave();
+			FProperties.RaiseLeave(this);
+			base.OnLeave(e);
+		}
 		protected override void OnValidating(CancelEventArgs e) { FProperties.RaiseValidating(this, e); base.OnValidating(e); }
 	}
 	#endregion
