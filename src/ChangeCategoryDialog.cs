@@ -22,8 +22,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
     {
         public TGetCategory FGetCategory;
         private IContainer components;
-        private Common.DevExpressCtrls.DevExpressSimpleButton buttonCancel;
-        private Common.DevExpressCtrls.DevExpressSimpleButton buttonOk;
+        private Quest.Tuning.Common.DevExpressCtrls.DevExpressSimpleButton buttonCancel;
+        private Quest.Tuning.Common.DevExpressCtrls.DevExpressSimpleButton buttonOk;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -31,7 +31,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.PictureEdit picedtAutoCaptureWarning;
         private FlowLayoutPanel flowLayoutPanel1;
-        private Common.BasePanel pnlDesc2;
+        private Quest.Tuning.Common.BasePanel pnlDesc2;
 
         /// <summary>
         /// Starts empty so the first drop-down fills it through FGetCategory; once it holds any
@@ -156,12 +156,12 @@ namespace Quest.Tuning.Oracle.OutlineManager
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ChangeCategoryDialog));
-            this.buttonCancel = new Common.DevExpressCtrls.DevExpressSimpleButton();
-            this.buttonOk = new Common.DevExpressCtrls.DevExpressSimpleButton();
+            this.buttonCancel = new Quest.Tuning.Common.DevExpressCtrls.DevExpressSimpleButton();
+            this.buttonOk = new Quest.Tuning.Common.DevExpressCtrls.DevExpressSimpleButton();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.comboBoxEdit1 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.pnlDesc2 = new Common.BasePanel();
+            this.pnlDesc2 = new Quest.Tuning.Common.BasePanel();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.picedtAutoCaptureWarning = new DevExpress.XtraEditors.PictureEdit();
