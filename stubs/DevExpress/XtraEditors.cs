@@ -229,7 +229,6 @@ namespace DevExpress.XtraEditors
 		private void ApplyProperties()
 		{
 			DropDownStyle = FProperties.TextEditStyle == TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
-			Enabled = Enabled;
 			FProperties.Appearance.ApplyTo(this);
 		}
 
@@ -395,15 +394,16 @@ namespace DevExpress.XtraEditors
 		private void ApplyProperties()
 		{
 			if (FProperties.Caption != null) Text = FProperties.Caption;
-			Appearance = System.Windows.Forms.Appearance.Normal;
 			AutoCheck = !FProperties.ReadOnly;
 		}
 
 		protected override void OnClick(EventArgs e)
 		{
 			// A radio-style edit is not unchecked by clicking it again.
-			if (FProperties.CheckStyle == CheckStyles.Radio && Checked) { base.OnClick(e); return; }
+			if (FProperties.CheckStyle != CheckStyles.Radio || !Checked) { base.OnClick(e); return; }
+			AutoCheck = false;
 			base.OnClick(e);
+			AutoCheck = !FProperties.ReadOnly;
 		}
 
 		protected override void OnCheckedChanged(EventArgs e)

@@ -91,6 +91,12 @@ namespace DevExpress.XtraTab
 			if (SelectedPageChanged != null) SelectedPageChanged(this, new TabPageChangedEventArgs(prev, page));
 		}
 
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (FPrevPage == null) FPrevPage = SelectedTabPage;
+		}
+
 		public virtual void BeginInit() { }
 		public virtual void EndInit() { FPrevPage = SelectedTabPage; }
 	}
