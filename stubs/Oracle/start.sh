@@ -19,7 +19,7 @@ fi
 if ! mariadb-admin --socket="$SOCK" -u "$(id -un)" ping > /dev/null 2>&1; then
 	mariadbd --no-defaults --user="$RUNAS" --datadir="$DATA/db" --socket="$SOCK" \
 		--bind-address=127.0.0.1 --port="$PORT" --pid-file="$DATA/mysqld.pid" \
-		--sql-mode=ORACLE --lower-case-table-names=1 --log-error="$DATA/error.log" > /dev/null 2>&1 &
+		--sql-mode=ORACLE,STRICT_ALL_TABLES --lower-case-table-names=1 --log-error="$DATA/error.log" > /dev/null 2>&1 &
 	i=0
 	until mariadb-admin --socket="$SOCK" -u "$(id -un)" ping > /dev/null 2>&1; do
 		i=$((i + 1))
