@@ -48,6 +48,7 @@ namespace Quest.Tuning.Common.TabComponent
 				Margin = new Padding(0, 2, 2, 0);
 				FTitle.Appearance = System.Windows.Forms.Appearance.Button;
 				FTitle.AutoSize = true;
+				FTitle.MinimumSize = new Size(0, 23);
 				FTitle.Text = aTabName;
 				FTitle.Margin = new Padding(0);
 				FClose.Text = "x";
@@ -107,6 +108,8 @@ namespace Quest.Tuning.Common.TabComponent
 			btnCreatePlanExplorer = NewButton("Plan Explorer");
 			btnOpen = NewButton("Open");
 			btnSave = NewButton("Save");
+			// Only create has work here; the owner shows the others if it wants them.
+			btnCreatePopup.Visible = btnCreatePlanExplorer.Visible = btnOpen.Visible = btnSave.Visible = false;
 			btnDeleteSession = new BarButtonItem { Caption = "Delete Session" };
 			popRenameTab = new BarButtonItem { Caption = "Rename" };
 			btnCreate.Click += delegate { CreateTab(); };
