@@ -64,6 +64,8 @@ namespace Quest.Tuning.Common
 	#region delegates
 	public delegate void WizardCommonBtnEventHandler();
 
+	public delegate object delegate_Obj(object aObject);
+
 	public delegate List<string> TGetCategory();
 
 	public delegate bool TSetUseStoredOutline(bool aUseStoredOutline, string aCategory);
