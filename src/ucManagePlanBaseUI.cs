@@ -27,6 +27,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
         public ucManagePlanBaseUI()
         {
             InitializeComponent();
+            // The status bar that StartStatusBar puts on the start's panel.
+            FQueueStatusBar1 = new ucOraStatusBar();
         }
 
         #endregion
