@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -31,10 +32,31 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			return null;
 		}
 
+		/// <summary>
+		/// The start (CreateMainForm) may have made the singleton with its own UI delegate: the
+		/// dispatcher test takes a controller of its own and leaves none behind.
+		/// </summary>
+		private static void ForgetController()
+		{
+			typeof(TOutlineManagerController).GetField("FOutlineManagerController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
+
 		[Fact]
 		public void DispatchedRepliesBecomeUIActions()
 		{
-			TOutlineManagerController _Controller = TOutlineManagerController.getOutlineManagerController(RecordAction);
+			ForgetController();
+			try
+			{
+				DispatchedRepliesBecomeUIActionsOn(TOutlineManagerController.getOutlineManagerController(RecordAction));
+			}
+			finally
+			{
+				ForgetController();
+			}
+		}
+
+		private void DispatchedRepliesBecomeUIActionsOn(TOutlineManagerController _Controller)
+		{
 			TFakeEngine _Engine = new TFakeEngine();
 			_Engine.Replies.Add(TXMLOperator.Reply(TMessageType.Working,
 				"<Outlines><Category category=\"DEFAULT\"/><OutlineName outline=\"OL1\" used=\"YES\" creator=\"SCOTT\" timestamp=\"t\" sql_text=\"select 1 from dual\"/></Outlines>"));
