@@ -21,16 +21,16 @@ namespace Quest.Tuning.Oracle.OutlineManager
 		public static void Main()
 		{
 			Application.EnableVisualStyles();
-			TModuleStandIn.RegisterAll();
 			Application.Run(CreateMainForm());
 		}
 
 		/// <summary>
 		/// Builds the main window as the start shows it: the module's UI over the panel of its
-		/// status bar, joined to the controller.
+		/// status bar, joined to the controller and to the modules it hands work to.
 		/// </summary>
 		public static Form CreateMainForm()
 		{
+			TModuleStandIn.RegisterAll();
 			Form _form = new Form();
 			_form.Text = "Manage Plans";
 			_form.Size = new System.Drawing.Size(1200, 800);

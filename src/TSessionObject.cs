@@ -198,7 +198,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
   /// One open session. Equals is true only for an IntPtr equal to ParentHandle; compared with
   /// another TSessionObject it always returns false.
   /// </summary>
-  public class TSessionObject
+  public class TSessionObject : ISessionObject
   {
     public IntPtr ParentHandle;
     public TOutlineManagerInfo_Open OpenedOutlineObject;

@@ -399,15 +399,15 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     case TManagePlanUIToUIAction.ManagePlanMain_CloseSession:
                         {
                             // Only views that have already been built are closed. Each one is
-                            // closed for the current profile.
+                            // closed for the closed session's profile.
                             if (FPlanBaselineMainUI != null)
                             {
-                                FPlanBaselineMainUI.CloseSession(CurrentConnectionProfile);
+                                FPlanBaselineMainUI.CloseSession(((TSessionObject)bObject).OpenedOutlineObject.ConnectionProfile);
                             }
 
                             if (FManageOutlinesMidUI != null)
                             {
-                                FManageOutlinesMidUI.CloseSession(CurrentConnectionProfile);
+                                FManageOutlinesMidUI.CloseSession(((TSessionObject)bObject).OpenedOutlineObject.ConnectionProfile);
                             }
 
                             // Forgets the remembered tab for the closed session's connection.

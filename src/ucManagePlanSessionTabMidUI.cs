@@ -101,6 +101,11 @@ namespace Quest.Tuning.Oracle.OutlineManager
                                 TManagePlanUserControl.ucBaselineMainMidUI),
                             tWfc);
                         break;
+                    case TManagePlanUIToUIAction.ManagePlanTab_CreateNewSessionFromQAIT:
+                        // The workspace gives the profile, so no connection dialog is shown.
+                        ConnectionProvided = bObject as string;
+                        ucSessionTabControl1.btnCreate.PerformClick();
+                        break;
                     case TManagePlanUIToUIAction.ManagePlanTab_CloseAllTab:
                         CloseAllTab();
                         break;

@@ -86,8 +86,12 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				Find<Control>(f, "txtAlias").Text = aAlias;
 				Find<Button>(f, "btnOK").PerformClick();
 			});
-			Find<Control>(MainForm, "btnCreateSession").Focus();
-			((IButtonControl)Find<Control>(MainForm, "btnCreateSession")).PerformClick();
+			Control _Create = Find<Control>(MainForm, "btnCreateSession");
+			// With a session open the description page is hidden; the header's New button opens the next.
+			if (!_Create.Visible)
+				_Create = Find<ucManagePlanSessionTabMidUI>().SessionTabControl.btnCreate;
+			_Create.Focus();
+			((IButtonControl)_Create).PerformClick();
 			Pump();
 		}
 

@@ -61,7 +61,13 @@ namespace DevExpress.XtraTab
 		public int SelectedTabPageIndex
 		{
 			get { return SelectedIndex; }
-			set { SelectedIndex = value; }
+			set
+			{
+				int prev = SelectedIndex;
+				SelectedIndex = value;
+				// Without a handle the WinForms control changes the page silently; this one still tells.
+				if (!IsHandleCreated && SelectedIndex != prev) OnSelectedIndexChanged(EventArgs.Empty);
+			}
 		}
 
 		// False hides the page headers (the pages are then switched by code).

@@ -27,15 +27,20 @@ namespace Quest.Tuning.Modules
 			FName = aName;
 		}
 
+		private static TModuleStandIn[] FAll;
+
 		/// <summary>
-		/// Registers the stand-ins of the modules Manage Plans hands work to.
+		/// Registers the stand-ins of the modules Manage Plans hands work to, once; later calls
+		/// give the same ones (SQL Lab, optimization queue, workflow).
 		/// </summary>
 		public static TModuleStandIn[] RegisterAll()
 		{
-			return new TModuleStandIn[] {
-				new TModuleStandIn(TMessageLocation.CONTROLLER_SQLLab, "SQL Lab"),
-				new TModuleStandIn(TMessageLocation.CONTROLLER_BatchOptimize, "Optimization queue"),
-				new TModuleStandIn(TMessageLocation.CONTROLLER_Workflow, "Workflow") };
+			if (FAll == null)
+				FAll = new TModuleStandIn[] {
+					new TModuleStandIn(TMessageLocation.CONTROLLER_SQLLab, "SQL Lab"),
+					new TModuleStandIn(TMessageLocation.CONTROLLER_BatchOptimize, "Optimization queue"),
+					new TModuleStandIn(TMessageLocation.CONTROLLER_Workflow, "Workflow") };
+			return FAll;
 		}
 
 		public override object ProcessControllerRequest(object aCommand, object aMessage)

@@ -131,10 +131,10 @@ namespace Quest.Tuning.Common
 		}
 		#endregion
 
-		#region grids, tree lists: the order, visibility and width of the columns
-		private static XElement ColumnElement(string aFieldName, bool aVisible, int aVisibleIndex, int aWidth)
+		#region grids, tree lists: the order, visibility and width of the columns, by column name
+		private static XElement ColumnElement(string aName, bool aVisible, int aVisibleIndex, int aWidth)
 		{
-			return new XElement("Column", new XAttribute("FieldName", aFieldName ?? ""), new XAttribute("Visible", aVisible),
+			return new XElement("Column", new XAttribute("Name", aName ?? ""), new XAttribute("Visible", aVisible),
 				new XAttribute("VisibleIndex", aVisibleIndex), new XAttribute("Width", aWidth));
 		}
 
@@ -142,7 +142,7 @@ namespace Quest.Tuning.Common
 		{
 			Dictionary<string, XElement> _Columns = new Dictionary<string, XElement>();
 			foreach (XElement _Item in XElement.Parse(aLayout).Elements("Column"))
-				_Columns[(string)_Item.Attribute("FieldName")] = _Item;
+				_Columns[(string)_Item.Attribute("Name")] = _Item;
 			return _Columns;
 		}
 
@@ -150,7 +150,7 @@ namespace Quest.Tuning.Common
 		{
 			XElement _Root = new XElement("GridView");
 			foreach (GridColumn _Column in aView.Columns)
-				_Root.Add(ColumnElement(_Column.FieldName, _Column.Visible, _Column.VisibleIndex, _Column.Width));
+				_Root.Add(ColumnElement(_Column.Name, _Column.Visible, _Column.VisibleIndex, _Column.Width));
 			Write(aFileName, _Root.ToString());
 		}
 
@@ -162,7 +162,7 @@ namespace Quest.Tuning.Common
 				XElement _Item;
 				foreach (GridColumn _Column in aView.Columns)
 				{
-					if ((_Column.FieldName == null) || !_Columns.TryGetValue(_Column.FieldName, out _Item))
+					if ((_Column.Name == null) || !_Columns.TryGetValue(_Column.Name, out _Item))
 						continue;
 					_Column.Width = (int)_Item.Attribute("Width");
 					_Column.VisibleIndex = (bool)_Item.Attribute("Visible") ? (int)_Item.Attribute("VisibleIndex") : -1;
@@ -174,7 +174,7 @@ namespace Quest.Tuning.Common
 		{
 			XElement _Root = new XElement("TreeList");
 			foreach (TreeListColumn _Column in aTreeList.Columns)
-				_Root.Add(ColumnElement(_Column.FieldName, _Column.Visible, _Column.VisibleIndex, _Column.Width));
+				_Root.Add(ColumnElement(_Column.Name, _Column.Visible, _Column.VisibleIndex, _Column.Width));
 			Write(aFileName, _Root.ToString());
 		}
 
@@ -186,7 +186,7 @@ namespace Quest.Tuning.Common
 				XElement _Item;
 				foreach (TreeListColumn _Column in aTreeList.Columns)
 				{
-					if ((_Column.FieldName == null) || !_Columns.TryGetValue(_Column.FieldName, out _Item))
+					if ((_Column.Name == null) || !_Columns.TryGetValue(_Column.Name, out _Item))
 						continue;
 					_Column.Width = (int)_Item.Attribute("Width");
 					_Column.VisibleIndex = (bool)_Item.Attribute("Visible") ? (int)_Item.Attribute("VisibleIndex") : -1;
