@@ -79,7 +79,9 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			using (UITestHost lHost = new UITestHost())
 			{
 				List<string> lStatus = new List<string>();
-				foreach (Control lLabel in UITestHost.Find<ucOraStatusBar>(lHost.MainForm).Controls[0].Controls)
+				ucOraStatusBar lBar = UITestHost.Find<ucOraStatusBar>(lHost.MainForm);
+				Assert.Equal(DockStyle.Bottom, lBar.Parent.Dock);
+				foreach (Control lLabel in lBar.Controls[0].Controls)
 					lLabel.TextChanged += delegate { lStatus.Add(lLabel.Text); };
 
 				lHost.CreateSession("TUNER", "tuner", "ORCL10");
@@ -125,7 +127,6 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				lHost.WaitUntil(() => BaselineRows(lHost) == Count("TUNER/tuner@ORCL12", "SELECT COUNT(*) FROM DBA_SQL_PLAN_BASELINES"), "the baselines of ORCL12");
 				Assert.Equal(0, Header(lHost).SelectedIndex);
 
-				Tab(lHost, "TUNER@ORCL10").Controls[0].Select();
 				((RadioButton)Tab(lHost, "TUNER@ORCL10").Controls[0]).PerformClick();
 				lHost.WaitUntil(() => Outlines(lHost).Count > 0, "ORCL10's outlines again");
 				Header(lHost).SelectedIndex = 0;
