@@ -62,7 +62,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				else if (_Form.GetType().Name == "MessageBoxForm")
 				{
 					Messages.Add(_Form.Text + ": " + MessageText(_Form));
-					_Form.DialogResult = DialogResult.OK;
+					// The first button answers: Yes of a Yes/No box.
+					Button[] _Buttons = (Button[])_Form.GetType().GetField("buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(_Form);
+					if (_Buttons != null && _Buttons.Length > 0 && _Buttons[0] != null)
+						_Buttons[0].PerformClick();
+					_Form.DialogResult = (_Form.DialogResult == DialogResult.None) ? DialogResult.OK : _Form.DialogResult;
 					_Form.Close();
 				}
 			}

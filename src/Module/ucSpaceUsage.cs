@@ -24,6 +24,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
 		private int FSpaceBudgetPercent = 10;
 		private int FPlanRetentionWeeks = 53;
+		private long FSYSAUXSize;
 		private readonly TextBox txtSpaceBudgetPercent = new TextBox { Name = "txtSpaceBudgetPercent", Width = 50 };
 		private readonly TextBox txtPlanRetentionWeeks = new TextBox { Name = "txtPlanRetentionWeeks", Width = 50 };
 		private readonly Button btnSetSpaceBudgetPercent = new Button { Name = "btnSetSpaceBudgetPercent", Text = "Set", AutoSize = true };
@@ -50,7 +51,10 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				int lValue;
 				if (Accept(txtSpaceBudgetPercent, MinSpaceBudgetPercent, MaxSpaceBudgetPercent, out lValue)
 					&& FSetSpaceBudgetPercent != null && FSetSpaceBudgetPercent(lValue))
+				{
 					FSpaceBudgetPercent = lValue;
+					SetSpaceSize(FSYSAUXSize * lValue / 100, FSYSAUXSize);
+				}
 				txtSpaceBudgetPercent.Text = FSpaceBudgetPercent.ToString();
 			};
 			btnSetPlanRetentionWeeks.Click += delegate
@@ -100,6 +104,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 		/// </summary>
 		public void SetSpaceSize(long aUsed, long aTotal)
 		{
+			FSYSAUXSize = aTotal;
 			lblSpaceSize.Text = string.Format("Space budget {0:N0} MB of SYSAUX {1:N0} MB", aUsed, aTotal);
 		}
 

@@ -437,6 +437,7 @@ namespace DevExpress.XtraEditors
 		private RepositoryItemRadioGroup FProperties = new RepositoryItemRadioGroup();
 		private List<RadioButton> FButtons = new List<RadioButton>();
 		private int FSelectedIndex = -1;
+		private object FEditValue;
 		private Point FSpacing;
 
 		public RadioGroup()
@@ -468,6 +469,8 @@ namespace DevExpress.XtraEditors
 			get { return FSelectedIndex >= 0 ? FProperties.Items[FSelectedIndex].Value : null; }
 			set
 			{
+				// Kept for items added later (the resources are applied before the items).
+				FEditValue = value;
 				for (int i = 0; i < FProperties.Items.Count; i++)
 					if (Equals(FProperties.Items[i].Value, value)) { SelectedIndex = i; return; }
 				SelectedIndex = -1;
@@ -496,6 +499,7 @@ namespace DevExpress.XtraEditors
 				Controls.Add(button);
 			}
 			LayoutButtons();
+			if (FSelectedIndex < 0 && FEditValue != null) EditValue = FEditValue;
 		}
 
 		private void LayoutButtons()

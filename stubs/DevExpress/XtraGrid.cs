@@ -427,7 +427,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		public int RowHeight { get { return Grid != null && Grid.IsHandleCreated ? Grid.RowTemplate.Height : 0; } }
-		public int TopRowIndex { get { return Grid != null && Grid.FirstDisplayedScrollingRowIndex > 0 ? Grid.FirstDisplayedScrollingRowIndex : 0; } }
+		// Mono leaves FirstDisplayedScrollingRowIndex at 0 when the user scrolls: the top row is the one under the header.
+		public int TopRowIndex { get { return Grid != null && Grid.IsHandleCreated && Grid.RowCount > 0 ? Math.Max(0, Grid.HitTest(1, Grid.ColumnHeadersHeight + 1).RowIndex) : 0; } }
 
 		private DataGridView Grid { get { return FGridControl == null ? null : FGridControl.FGrid; } }
 		#endregion
