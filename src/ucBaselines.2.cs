@@ -34,7 +34,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
             radFilter.SelectedIndex = 0;
             // Assign sql handles to the  combobox in export box
             cmbSQLHandle_CustomExport.Properties.Items.AddRange(comboxSQLHandle.Properties.Items);
-            edtSQLText_CustomExport.Text = edtSQLText.Text;
+            edtSQLText_CustomExport.Text = edtSQLText.Text == rcBaseline.InputSQLTextForFilter ? string.Empty : edtSQLText.Text;
             txtEdtFilePathExport.Text = string.Empty;
             txtEdtFilePathImport.Text = string.Empty;
             txtEdtFilePathMigrate.Text = string.Empty;

@@ -315,6 +315,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 					break;
 				case TAction.ExportBaseline:
 					ExportBaselineStruct exportBaselineStruct = new ExportBaselineStruct();
+					exportBaselineStruct.FilterSelectedIndex = FSessions.CurrentSession.Export.FilterSelectedIndex;
 					switch (AScope)
 					{
 						case TActionScope.TAS_CURRENT:
@@ -425,6 +426,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 					break;
 				case TAction.MigrateBaseline:
 					MigratePlanBaselineStruct migratePlanBaselineStruct = new MigratePlanBaselineStruct();
+					migratePlanBaselineStruct.FilterSelectedIndex = FSessions.CurrentSession.Migrate.FilterSelectedIndex;
 					switch (AScope)
 					{
 						case TActionScope.TAS_CURRENT:
@@ -535,7 +537,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 					break;
 				case TAction.OptimizeSQLInQueue:
 					// The focused grid row supplies the plan name and parsing schema. With no
-					// focused data row, currentRow is null.
+					// focused data row (a group row or an empty grid) both are left empty.
 					currentRow = gridViewBaselines.GetDataRow(gridViewBaselines.FocusedRowHandle);
 					WFSSQLinQueue wFSSQLinQueue = new WFSSQLinQueue();
 					wFSSQLinQueue.ConnectionProfile = FSessions.CurrentConnectionProfile;
@@ -553,8 +555,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
 						wFSSQLinQueue.SQLText = sqlEditor.SQLText;
 					}
 
-					wFSSQLinQueue.NameOfFileOrObject = currentRow[BaselineSession.C_PLAN_NAME].ToString();
-					wFSSQLinQueue.PathOrOwner = currentRow[BaselineSession.C_PARSING_SCHEMA_NAME].ToString();
+					wFSSQLinQueue.NameOfFileOrObject = currentRow == null ? string.Empty : currentRow[BaselineSession.C_PLAN_NAME].ToString();
+					wFSSQLinQueue.PathOrOwner = currentRow == null ? string.Empty : currentRow[BaselineSession.C_PARSING_SCHEMA_NAME].ToString();
 
 					FExecuteInController_Dispatcher(TBaselineUIAction.OptimizeSQLInQueue, wFSSQLinQueue);
 					break;

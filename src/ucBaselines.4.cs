@@ -115,9 +115,10 @@ namespace Quest.Tuning.Oracle.OutlineManager
                 return;
             }
 
-            // Actions are allowed only at resting milestones. Begin milestones, End milestones and
-            // EmptyDataTableCreated all leave the grid actions and check-box columns disabled.
-            bool lWIP = ((aMilestone == Common.TBaselineMilestone.Initial) || (aMilestone == Common.TBaselineMilestone.CaptureStatusChangedCompleted) || (aMilestone == Common.TBaselineMilestone.DataFetched) || (aMilestone == Common.TBaselineMilestone.ActionCompleted));
+            // Actions are allowed only at resting milestones, a finished export, import or migrate
+            // included. Begin milestones, End milestones and EmptyDataTableCreated all leave the
+            // grid actions and check-box columns disabled.
+            bool lWIP = ((aMilestone == Common.TBaselineMilestone.Initial) || (aMilestone == Common.TBaselineMilestone.CaptureStatusChangedCompleted) || (aMilestone == Common.TBaselineMilestone.DataFetched) || (aMilestone == Common.TBaselineMilestone.ActionCompleted) || (aMilestone == Common.TBaselineMilestone.CompleteExport) || (aMilestone == Common.TBaselineMilestone.CompleteImport) || (aMilestone == Common.TBaselineMilestone.CompleteMigrate));
             bool lEnabled = lSelected && lWIP && this.CurrentSessionPrivilege.SessionPrivilege_AllowUpdateBaseline;
             // Bulk status buttons also need a selected data row. The check-box columns below only
             // need the resting milestone and the update privilege.
@@ -255,16 +256,17 @@ namespace Quest.Tuning.Oracle.OutlineManager
                 return;
             }
 
-            // Only the text and handle indexes are stored. Any other index leaves the session's
-            // previous FilterType and FilterString unchanged.
+            // Only the text and handle indexes are stored; an editor showing its hint is stored as
+            // no filter. Any other index leaves the session's previous FilterType and FilterString
+            // unchanged.
             if (this.grpFilterCrireria.SelectedIndex == 0)
             {
-                FSessions.CurrentSession.FilterType = Quest.Tuning.Oracle.Common.FilterType.FilterByText;
+                FSessions.CurrentSession.FilterType = (this.edtSQLText.Text == rcBaseline.InputSQLTextForFilter) ? Quest.Tuning.Oracle.Common.FilterType.NoFilter : Quest.Tuning.Oracle.Common.FilterType.FilterByText;
                 FSessions.CurrentSession.FilterString = this.edtSQLText.Text;
             }
             else if (this.grpFilterCrireria.SelectedIndex == 1)
             {
-                FSessions.CurrentSession.FilterType = Quest.Tuning.Oracle.Common.FilterType.FilterBySQLHandle;
+                FSessions.CurrentSession.FilterType = (this.comboxSQLHandle.Text == rcBaseline.InputSQLHandleHint) ? Quest.Tuning.Oracle.Common.FilterType.NoFilter : Quest.Tuning.Oracle.Common.FilterType.FilterBySQLHandle;
                 FSessions.CurrentSession.FilterString = this.comboxSQLHandle.Text;
             }
         }

@@ -374,8 +374,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				this.tabControlHeader.SelectedTabPageIndex = this.FSessions.CurrentSession.EIMTabSelectedIndex;
                 this.radioGroupSelection.SelectedIndex = this.FSessions.CurrentSession.ScopeSelectedIndex;
 
-                // The custom filter combo takes its SQL handle choices from comboxSQLHandle.
-                this.cmbSQLHandle_CustomExport.Properties.Items.AddRange(this.comboxSQLHandle.Properties.Items);
+                // The custom filter combo gets this session's SQL handles when it drops down.
+                this.cmbSQLHandle_CustomExport.Properties.Items.Clear();
 
 				// Scope index 3 is the custom filter. Saved filter settings are restored only for
 				// it, and only on the export tab (0) and the migrate tab (2). The import tab has

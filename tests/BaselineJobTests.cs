@@ -487,5 +487,132 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				Assert.Equal("Warning: " + rcBaseline.YouDoNotHavePrivilegeForExport, Assert.Single(_Host.Messages));
 			}
 		}
+		#region slips
+		// Clicks Clear Sorting in a column header's menu.
+		private static void ClearSorting(ucBaselines aPage)
+		{
+			GridView _View = View(aPage);
+			((MulticastDelegate)typeof(GridView).GetField("GridMenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_View)).DynamicInvoke(_View,
+				new GridMenuItemClickEventArgs(GridMenuType.Column, new DevExpress.Utils.Menu.DXMenuItem(rcBaseline.ClearSorting), null));
+			UITestHost.Pump();
+		}
+
+		private static void SwitchTo(UITestHost aHost, string aTab)
+		{
+			Quest.Tuning.Common.TabComponent.ucSessionTabHeaderControl _Tabs = aHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl;
+			for (int i = 0; i < _Tabs.PageCount; i++)
+				if (_Tabs.GetTabPage(i).TabName == aTab)
+					((RadioButton)_Tabs.GetTabPage(i).Controls[0]).PerformClick();
+			UITestHost.Pump();
+		}
+
+		private static void Export(UITestHost aHost, ucBaselines aPage, string aName)
+		{
+			F<TextEdit>(aPage, "txtEdtFilePathExport").Text = DumpFile(aName);
+			Click(aPage, "btnEIMExport");
+			aHost.WaitUntil(() => F<Button>(aPage, "btnEIMExport").Enabled, "the end of the export");
+		}
+
+		[Fact]
+		public void S2_TheCustomSQLTextDoesNotStartWithTheFilterHint()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				Open(_Host, "TUNER", "ORCL12");
+				TOutlineManagerController.getOutlineManagerController(null).ProcessControllerRequest(WorkflowControllerCommandType.ManagePlanFromLab, new WFCToManagePlan { ConnectionProfile = C_TUNER11, SQLHandle = C_HANDLE });
+				ucBaselines _Page = _Host.Find<ucBaselines>();
+				_Host.WaitUntil(() => View(_Page).DataRowCount == 2, "the baselines of the handle");
+				Assert.Equal(string.Empty, F<TextEdit>(_Page, "edtSQLText_CustomExport").Text);
+				F<RadioGroup>(_Page, "radioGroupSelection").SelectedIndex = 3;
+				Export(_Host, _Page, "bljob_s2");
+				Assert.StartsWith("6 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
+			}
+		}
+
+		[Fact]
+		public void S3_ACustomRunByHandleIsShownByHandleAfterASessionSwitch()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				Open(_Host, "TUNER", "ORCL12");
+				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				F<RadioGroup>(_Page, "radioGroupSelection").SelectedIndex = 3;
+				F<RadioGroup>(_Page, "radFilter").SelectedIndex = 1;
+				F<ComboBoxEdit>(_Page, "cmbSQLHandle_CustomExport").Text = C_HANDLE;
+				Export(_Host, _Page, "bljob_s3");
+				Assert.StartsWith("2 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
+				SwitchTo(_Host, "TUNER@ORCL12");
+				SwitchTo(_Host, "TUNER@ORCL11");
+				Assert.Equal(1, F<RadioGroup>(_Page, "radFilter").SelectedIndex);
+				Assert.True(F<ComboBoxEdit>(_Page, "cmbSQLHandle_CustomExport").Visible);
+				Assert.Equal(C_HANDLE, F<ComboBoxEdit>(_Page, "cmbSQLHandle_CustomExport").Text);
+			}
+		}
+
+		[Fact]
+		public void S4_TheQueueTakesTheStatementWithNoBaselineFocused()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				Quest.Tuning.Modules.TModuleStandIn[] _Modules = Quest.Tuning.Modules.TModuleStandIn.RegisterAll();
+				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				F<TextEdit>(_Page, "edtSQLText").Text = "no such statement";
+				Click(_Page, "btnFilter");
+				Assert.Equal(0, View(_Page).DataRowCount);
+				F<ToolStripItem>(F<SQLTextEditorCtrl>(_Page, "sqlEditor"), "btnOptimizeInQueue").PerformClick();
+				Assert.Contains("object ., statement ", Assert.Single(_Modules[1].Received));
+				Assert.Equal(Cursors.Default, _Page.Cursor);
+			}
+		}
+
+		[Fact]
+		public void S6_ClearSortingWithTheFilterHintShowsAllBaselines()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				Assert.Equal(rcBaseline.InputSQLTextForFilter, F<TextEdit>(_Page, "edtSQLText").Text);
+				ClearSorting(_Page);
+				Assert.Equal(6, View(_Page).DataRowCount);
+			}
+		}
+
+		[Fact]
+		public void S9_AfterAnExportTheCheckBoxCellsStillChangeTheirBaseline()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
+				Export(_Host, _Page, "bljob_s9");
+				Assert.True(F<BarItem>(_Page, "btnDisableSelectedBaseline").Enabled);
+				ClickCell(_Page, RowOf(_Page, C_PLAN), "grdcolEnabled");
+				Assert.Equal("NO", Column(BaselineSession.C_ENABLED, C_PLAN));
+				ClickCell(_Page, RowOf(_Page, C_PLAN), "grdcolEnabled");
+				Assert.Equal("YES", Column(BaselineSession.C_ENABLED, C_PLAN));
+			}
+		}
+
+		[Fact]
+		public void S11_TheCustomHandleListHoldsOnlyTheFocusedConnectionsHandles()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				Open(_Host, "TUNER", "ORCL12");
+				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				ComboBoxEdit _Handles = F<ComboBoxEdit>(_Page, "cmbSQLHandle_CustomExport");
+				_Handles.DroppedDown = true;
+				UITestHost.Pump();
+				_Handles.DroppedDown = false;
+				Assert.Equal(4, _Handles.Items.Count);
+				SwitchTo(_Host, "TUNER@ORCL12");
+				Assert.Empty(_Handles.Items);
+				_Handles.DroppedDown = true;
+				UITestHost.Pump();
+				_Handles.DroppedDown = false;
+				Assert.Equal(new object[] { "SQL_2b3c4d5e6f708001", "SQL_2b3c4d5e6f708002" }, _Handles.Items.Cast<object>().ToArray());
+			}
+		}
+		#endregion
 	}
 }
