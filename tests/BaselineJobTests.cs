@@ -455,9 +455,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
-				Quest.Tuning.Modules.TModuleStandIn[] _Modules = Quest.Tuning.Modules.TModuleStandIn.RegisterAll();
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
+				Quest.Tuning.Modules.TModuleStandIn[] _Modules = Quest.Tuning.Modules.TModuleStandIn.RegisterAll();
+				_Modules[0].Received.Clear();
+				_Modules[1].Received.Clear();
 				SQLTextEditorCtrl _Editor = F<SQLTextEditorCtrl>(_Page, "sqlEditor");
 				foreach (string _Button in new[] { "btnOptimizeInSQLab", "btnOptimizeInSQLabBaseline", "btnOptimizeInQueue" })
 					F<ToolStripItem>(_Editor, _Button).PerformClick();
@@ -554,8 +556,9 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
-				Quest.Tuning.Modules.TModuleStandIn[] _Modules = Quest.Tuning.Modules.TModuleStandIn.RegisterAll();
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				Quest.Tuning.Modules.TModuleStandIn[] _Modules = Quest.Tuning.Modules.TModuleStandIn.RegisterAll();
+				_Modules[1].Received.Clear();
 				F<TextEdit>(_Page, "edtSQLText").Text = "no such statement";
 				Click(_Page, "btnFilter");
 				Assert.Equal(0, View(_Page).DataRowCount);
