@@ -616,6 +616,27 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				Assert.Equal(new object[] { "SQL_2b3c4d5e6f708001", "SQL_2b3c4d5e6f708002" }, _Handles.Items.Cast<object>().ToArray());
 			}
 		}
+		[Fact]
+		public void APlanThatCannotBeReadShowsWhyNotThePreviousPlan()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
+				Assert.Contains("Plan hash value", PlanText(_Page));
+				// The stand-in's plan lines go missing: DBMS_XPLAN fails.
+				Run("RENAME TABLE STANDIN_PLAN_LINES TO BLJOB_PLAN_LINES");
+				try
+				{
+					View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
+					_Host.WaitUntil(() => !PlanText(_Page).Contains("Plan hash value"), "the plan pane to change");
+					Assert.StartsWith("ORA-00942", PlanText(_Page));
+				}
+				finally
+				{
+					Run("RENAME TABLE BLJOB_PLAN_LINES TO STANDIN_PLAN_LINES");
+				}
+			}
+		}
 		#endregion
 	}
 }

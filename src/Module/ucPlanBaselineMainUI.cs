@@ -164,6 +164,13 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				case TPlanDeployementManagerControllerAction.Baseline_UpdateDBMSXPlanContent:
 					ucBaselines1.Return_UpdateDBMSXPlanContent((UpdateBaselineDBMSXPlanStruct)bObject);
 					break;
+				// A plan that could not be read shows why, in place of the previous row's plan.
+				case TPlanDeployementManagerControllerAction.Baseline_UpdateDBMSXPlanError:
+				case TPlanDeployementManagerControllerAction.Baseline_UpdateDBMSXPlanInvalid:
+					SetInvalidError(bObject);
+					((UpdateBaselineDBMSXPlanStruct)bObject).DBMSXPlan = ((UpdateBaselineDBMSXPlanStruct)bObject).ExceptionReturned.Message;
+					ucBaselines1.Return_UpdateDBMSXPlanContent((UpdateBaselineDBMSXPlanStruct)bObject);
+					break;
 			}
 			return null;
 		}
