@@ -158,8 +158,9 @@ namespace Quest.Tuning.Oracle.OutlineManager
             // A view type of None becomes a single text window, so turning on the plan panel does
             // not show an empty layout.
             this.ucExplainPlan1.CurrentViewType = (this.ucExplainPlan1.CurrentViewType == PanlViewType.None) ? PanlViewType.OneTextWindow : this.ucExplainPlan1.CurrentViewType;
-            this.ucExplainPlan1.Visible = this.CurrentSessionPrivilege.SessionPrivilege_AllowGeneratePlan;
-            this.pnlPrivilegeNotice_Plan.Visible = !this.CurrentSessionPrivilege.SessionPrivilege_AllowGeneratePlan;
+            // The pane only shows the DBMS_XPLAN text, so the right to view plans is enough.
+            this.ucExplainPlan1.Visible = this.CurrentSessionPrivilege.SessionPrivilege_AllowViewPlan;
+            this.pnlPrivilegeNotice_Plan.Visible = !this.CurrentSessionPrivilege.SessionPrivilege_AllowViewPlan;
 
             //Config/Plan retention/Plan purge
             if (!this.CurrentSessionPrivilege.SessionPrivilege_AllowObtainSpaceAndRetentionValue)

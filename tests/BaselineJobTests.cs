@@ -637,6 +637,17 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				}
 			}
 		}
+		[Fact]
+		public void S8_WhoMayViewPlansSeesThePlanOfTheFocusedBaseline()
+		{
+			using (UITestHost _Host = new UITestHost())
+			{
+				ucBaselines _Page = Open(_Host, "VIEWER", "ORCL11");
+				Assert.True(F<Control>(_Page, "ucExplainPlan1").Visible);
+				Assert.False(F<Control>(_Page, "pnlPrivilegeNotice_Plan").Visible);
+				Assert.Contains("Plan hash value", PlanText(_Page));
+			}
+		}
 		#endregion
 	}
 }
