@@ -70,6 +70,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 
 		private static void Click(ucBaselines aPage, string aButton)
 		{
+			Assert.True(F<Button>(aPage, aButton).Enabled, aButton + " is enabled");
 			F<Button>(aPage, aButton).PerformClick();
 			UITestHost.Pump();
 		}

@@ -605,8 +605,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			int prevIndex = FFocusedIndex;
 			int selectedBefore = FSelected.Count;
-			FRows.Clear();
-			FHandleOf.Clear();
+			// The filter's handler sees the rows shown until then, as the grid's own filtering does.
+			List<int> rows = new List<int>();
 			if (FList != null)
 				for (int i = 0; i < FList.Count; i++)
 				{
@@ -616,8 +616,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 						CustomRowFilter(this, args);
 						if (args.Handled && !args.Visible) continue;
 					}
-					FRows.Add(i);
+					rows.Add(i);
 				}
+			FRows = rows;
+			FHandleOf.Clear();
 			FRows.Sort(CompareRows);
 			for (int i = 0; i < FRows.Count; i++) FHandleOf[FRows[i]] = i;
 			FSelected.RemoveWhere(delegate(int index) { return !FHandleOf.ContainsKey(index); });
