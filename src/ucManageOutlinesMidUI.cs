@@ -1138,11 +1138,11 @@ namespace Quest.Tuning.Oracle.OutlineManager
                         }
                         else
                         {
-                            // Rows whose Used value equals the localized "No" are removed from the
+                            // Rows whose Used value is "NO" (any case) are removed from the
                             // request, walking backwards.
                             for (int i = _SelectedOutlines.Count - 1; i >= 0; i--)
                             {
-                                if (_SelectedOutlines[i].Used == rcOutline.No)
+                                if (String.Equals(_SelectedOutlines[i].Used, "NO", StringComparison.OrdinalIgnoreCase))
                                 {
                                     _SelectedOutlines.RemoveAt(i);
                                 }

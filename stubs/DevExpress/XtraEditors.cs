@@ -166,7 +166,10 @@ namespace DevExpress.XtraEditors
 			FDropDown.Items.Clear();
 			container.Size = size;
 			container.Visible = true;
-			FDropDown.Items.Add(new ToolStripControlHost(container) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
+			// In a container control, as in a popup form, the popup's editors raise Enter and Leave.
+			ContainerControl holder = new ContainerControl { Size = size };
+			holder.Controls.Add(container);
+			FDropDown.Items.Add(new ToolStripControlHost(holder) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
 			FDropDown.Show(this, new Point(0, Height));
 			container.Focus();
 			if (Popup != null) Popup(this, EventArgs.Empty);

@@ -545,6 +545,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 				selectionChanged = true;
 			}
 			bool focusChanged = index != FFocusedIndex;
+			// The editor leaves (and its Leave handlers run) while its row is still the focused one.
+			if (focusChanged && FEditor != null && FEditor.ContainsFocus && Grid != null) Grid.Focus();
 			if (focusChanged) CloseEditor();
 			FFocusedIndex = index;
 			if (!aFromGrid) SyncGrid();
@@ -586,6 +588,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		private void List_ListChanged(object sender, ListChangedEventArgs e)
 		{
+			if (e.ListChangedType == ListChangedType.ItemDeleted) Shift(e.NewIndex, -1);
+			else if (e.ListChangedType == ListChangedType.ItemAdded) Shift(e.NewIndex, 1);
 			if (FUpdateCount == 0 && FInit == 0 && FEditor == null && e.ListChangedType != ListChangedType.ItemChanged) RefreshData();
 			else if (e.ListChangedType == ListChangedType.ItemChanged && Grid != null) Grid.Invalidate();
 			if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorAdded)
@@ -593,6 +597,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 				FProps = ListBindingHelper.GetListItemProperties(FList);
 				BuildColumns();
 			}
+		}
+
+		// Rows are kept by list position: an added or deleted item moves the positions after it; a deleted row is gone.
+		private void Shift(int aAt, int aBy)
+		{
+			Func<int, int> shift = delegate(int i) { return i < aAt ? i : (aBy < 0 && i == aAt) ? -1 : i + aBy; };
+			FFocusedIndex = shift(FFocusedIndex);
+			FEditIndex = shift(FEditIndex);
+			HashSet<int> selected = new HashSet<int>();
+			foreach (int index in FSelected) if (shift(index) >= 0) selected.Add(shift(index));
+			FSelected = selected;
+			FRows = FRows.ConvertAll(new Converter<int, int>(shift));
+			FRows.Remove(-1);
+			FHandleOf.Clear();
+			for (int i = 0; i < FRows.Count; i++) FHandleOf[FRows[i]] = i;
 		}
 
 		// Filters and sorts the rows again, keeping the focused and selected rows where they are still shown.
@@ -848,7 +867,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			DataGridView grid = Grid;
 			if (FSync || grid.CurrentCell == null) return;
 			if (grid.CurrentCell.ColumnIndex < FShown.Count) FFocusedColumn = FShown[grid.CurrentCell.ColumnIndex];
-			if (grid.CurrentCell.RowIndex != FocusedRowHandle) FocusRow(grid.CurrentCell.RowIndex, false, true);
+			// A plain click or arrow key selects the row it focuses before FocusedRowChanged, as the grid does.
+			if (grid.CurrentCell.RowIndex != FocusedRowHandle) FocusRow(grid.CurrentCell.RowIndex, (Control.ModifierKeys & (Keys.Control | Keys.Shift)) == 0, true);
 		}
 
 		private void Grid_SelectionChanged(object sender, EventArgs e)

@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ActiproSoftware.UIStudio.Dock;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+using Quest.Tuning.Common;
+using Quest.Tuning.Common.Business;
+using Quest.Tuning.Modules;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+
+namespace Quest.Tuning.Oracle.OutlineManager.Tests
+{
+	/// <summary>
+	/// The outline jobs, in the start's window on a TUNER@ORCL11 session, against the Oracle stand-in.
+	/// Each test works on outlines of its own (OLJOB%) and removes them afterwards.
+	/// </summary>
+	public class OutlineJobTests : IDisposable
+	{
+		private const string C_ORCL11 = "TUNER/tuner@ORCL11";
+
+		private readonly UITestHost FHost;
+		private ucManageOutlinesMidUI FPage;
+		private GridView FView;
+
+		public OutlineJobTests()
+		{
+			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLJOB%'");
+			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLJOB%'");
+			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES "
+				+ "('OLJOB_A', 'HR', 'OLJOB', 'USED', 'SELECT A FROM T', 'ENABLED'), ('OLJOB_B', 'HR', 'OLJOB', 'UNUSED', 'SELECT B FROM T', 'ENABLED')");
+			Execute("INSERT INTO DBA_OUTLINE_HINTS (NAME, OWNER, NODE, STAGE, JOIN_POS, HINT) VALUES ('OLJOB_A', 'HR', 1, 1, 0, 'FULL(T)'), ('OLJOB_A', 'HR', 1, 1, 1, 'NO_EXPAND')");
+			FHost = new UITestHost();
+		}
+
+		public void Dispose()
+		{
+			FHost.Dispose();
+			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLJOB%'");
+			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLJOB%'");
+		}
+
+		#region helpers
+		private static void Execute(string aSQL)
+		{
+			using (OracleConnection _Connection = TConnectionManager.OpenConnection(C_ORCL11))
+			using (OracleCommand _Command = new OracleCommand(aSQL, _Connection))
+				_Command.ExecuteNonQuery();
+		}
+
+		private static string Scalar(string aSQL, string aName = null)
+		{
+			using (OracleConnection _Connection = TConnectionManager.OpenConnection(C_ORCL11))
+			using (OracleCommand _Command = new OracleCommand(aSQL, _Connection))
+			{
+				if (aName != null)
+					_Command.Parameters.Add("name", aName);
+				return Convert.ToString(_Command.ExecuteScalar());
+			}
+		}
+
+		private static int Count()
+		{
+			return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM DBA_OUTLINES"));
+		}
+
+		private static string Column(string aColumn, string aName)
+		{
+			return Scalar("SELECT " + aColumn + " FROM DBA_OUTLINES WHERE NAME = :name", aName);
+		}
+
+		/// <summary>
+		/// Opens a session on ORCL11 and clicks the Outlines header tab; waits for aOutline.
+		/// </summary>
+		private void OpenOutlines(string aOutline = "OLJOB_B")
+		{
+			FHost.CreateSession("TUNER", "tuner", "ORCL11");
+			UITestHost.Find<TabControl>(FHost.MainForm, "xtraTabControl2").SelectedIndex = 1;
+			FPage = FHost.Find<ucManageOutlinesMidUI>();
+			// The saved layout may show another tool window there.
+			Field<ToolWindow>(FPage, "tlwCategoryOutline").Activate(false);
+			FView = (GridView)UITestHost.Find<DevExpressGridControl>(FPage, "gridOutlines").MainView;
+			FHost.WaitUntil(() => Handle(aOutline) >= 0, aOutline + " listed");
+		}
+
+		private int Handle(string aOutline)
+		{
+			for (int i = 0; i < FView.DataRowCount; i++)
+				if (Row(i).Outline == aOutline)
+					return i;
+			return -1;
+		}
+
+		private TOutlinesRow Row(int aHandle)
+		{
+			return (TOutlinesRow)FView.GetRow(aHandle);
+		}
+
+		private TOutlinesRow Focus(string aOutline)
+		{
+			FView.FocusedRowHandle = Handle(aOutline);
+			UITestHost.Pump();
+			return Row(FView.FocusedRowHandle);
+		}
+
+		private void Click(string aItem)
+		{
+			// The item's first link is its tool bar button.
+			object _Link = Field<System.Collections.IList>(Field<BarItem>(FPage, aItem), "FLinks")[0];
+			Field<ToolStripItem>(_Link, "FToolItem").PerformClick();
+			UITestHost.Pump();
+		}
+
+		private static T Field<T>(object aObject, string aName)
+		{
+			return (T)aObject.GetType().GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(aObject);
+		}
+
+		private void ClickSQLButton(string aText)
+		{
+			foreach (ToolStripItem _Item in UITestHost.Find<ToolStrip>(UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1")).Items)
+				if (_Item.Text == aText)
+					_Item.PerformClick();
+			UITestHost.Pump();
+		}
+
+		/// <summary>
+		/// Types into the open cell editor and leaves it, as a click elsewhere in the grid does.
+		/// </summary>
+		private void TypeInCell(string aText)
+		{
+			DataGridView _Grid = UITestHost.Find<DataGridView>(UITestHost.Find<DevExpressGridControl>(FPage, "gridOutlines"));
+			Control _Editor = _Grid.Controls[_Grid.Controls.Count - 1];
+			Assert.True(_Editor.Focused, "cell editor open");
+			_Editor.Text = aText;
+			_Editor.Parent.Focus();
+			UITestHost.Pump();
+		}
+		#endregion
+
+		[Fact]
+		public void OutlinesListByCategoryAndRefreshShowsNewOnes()
+		{
+			OpenOutlines();
+			Assert.Equal("Category", FView.GroupedColumns[0].FieldName);
+			Assert.Equal("OLJOB", Row(Handle("OLJOB_A")).Category);
+			Assert.Equal(Count(), FView.DataRowCount);
+
+			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_C', 'HR', 'OLJOB2', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
+			Click("btnRefresh");
+			FHost.WaitUntil(() => Handle("OLJOB_C") >= 0, "OLJOB_C after refresh");
+			Assert.Equal("OLJOB2", Row(Handle("OLJOB_C")).Category);
+		}
+
+		[Fact]
+		public void LaterBatchesLoadWhenTheGridScrollsNearTheEnd()
+		{
+			TBaselineEngDLL _Engine = (TBaselineEngDLL)TOutlineManagerController.getOutlineManagerController(null).Engines[0];
+			for (int i = 0; i < 30; i++)
+				Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_P" + i.ToString("00") + "', 'HR', 'OLJOB', 'UNUSED', 'SELECT 1 FROM T', 'ENABLED')");
+			_Engine.BatchSize = 20;
+			try
+			{
+				OpenOutlines("OLJOB_A");
+				FHost.WaitUntil(() => FView.DataRowCount == 20, "first batch");
+				// The user drags the scroll bar's thumb down.
+				VScrollBar _Bar = UITestHost.Find<VScrollBar>(UITestHost.Find<DevExpressGridControl>(FPage, "gridOutlines"));
+				_Bar.Value = 200;
+				typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(_Bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 200) });
+				FHost.WaitUntil(() => FView.DataRowCount == Count(), "second batch");
+			}
+			finally
+			{
+				_Engine.BatchSize = 100;
+			}
+		}
+
+		[Fact]
+		public void FocusedOutlineShowsItsSQLTextAndHints()
+		{
+			OpenOutlines();
+			Focus("OLJOB_B");
+			Focus("OLJOB_A");
+			Assert.Equal("SELECT A FROM T", UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1").SQLText);
+			TreeList _Hints = UITestHost.Find<TreeList>(FPage, "trlstOutlineHints");
+			Assert.Equal(2, _Hints.Nodes.Count);
+			Assert.Equal("FULL(T)", Convert.ToString(_Hints.Nodes[0].GetValue(1)));
+		}
+
+		[Fact]
+		public void RenameInTheDialogWhenGroupedByOutline()
+		{
+			OpenOutlines();
+			Field<DevExpress.XtraGrid.Columns.GridColumn>(FPage, "grdcolOutline").Group();
+			TOutlinesRow _Row = Focus("OLJOB_A");
+			FHost.Answer<RenameDialog>(d => { UITestHost.Find<TextBox>(d).Text = "OLJOB_R"; ((Button)d.AcceptButton).PerformClick(); });
+			Click("btnRenameOutline");
+			FHost.WaitUntil(() => _Row.Outline == "OLJOB_R", "renamed row");
+			Assert.Equal("OLJOB", Column("CATEGORY", "OLJOB_R"));
+		}
+
+		[Fact]
+		public void RenameInTheCell()
+		{
+			OpenOutlines();
+			TOutlinesRow _Row = Focus("OLJOB_A");
+			Click("btnRenameOutline");
+			TypeInCell("OLJOB_S");
+			Assert.Equal("OLJOB_S", _Row.Outline);
+			Assert.Equal("OLJOB", Column("CATEGORY", "OLJOB_S"));
+			Assert.Equal("", Column("CATEGORY", "OLJOB_A"));
+		}
+
+		[Fact]
+		public void ChangeCategoryInTheDialog()
+		{
+			OpenOutlines();
+			TOutlinesRow _Row = Focus("OLJOB_A");
+			FHost.Answer<ChangeCategoryDialog>(d => { UITestHost.Find<ComboBoxEdit>(d).Text = "oljob2"; UITestHost.Find<SimpleButton>(d, "buttonOk").PerformClick(); });
+			Click("btnMoveOutline");
+			FHost.WaitUntil(() => _Row.Category == "OLJOB2", "moved row");
+			Assert.Equal("OLJOB2", Column("CATEGORY", "OLJOB_A"));
+		}
+
+		[Fact]
+		public void ChangeCategoryInTheCell()
+		{
+			OpenOutlines();
+			TOutlinesRow _Row = Focus("OLJOB_A");
+			FView.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(FPage, "grdcolCategory");
+			FView.ShowEditor();
+			TypeInCell("OLJOB3");
+			FHost.WaitUntil(() => _Row.Category == "OLJOB3", "moved row");
+			Assert.Equal("OLJOB3", Column("CATEGORY", "OLJOB_A"));
+		}
+
+		[Fact]
+		public void DropAfterConfirmation()
+		{
+			OpenOutlines();
+			Focus("OLJOB_A");
+			Click("btnDropOutline");
+			FHost.WaitUntil(() => Handle("OLJOB_A") < 0, "dropped row");
+			Assert.Contains(FHost.Messages, m => m.Contains("delete the selected outlines"));
+			Assert.Equal("", Column("NAME", "OLJOB_A"));
+			Assert.Equal(Row(FView.FocusedRowHandle).SQLText, UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1").SQLText);
+		}
+
+		[Fact]
+		public void ResetUsedFlag()
+		{
+			OpenOutlines();
+			TOutlinesRow _Row = Focus("OLJOB_A");
+			Click("btnResetUsedFlag");
+			FHost.WaitUntil(() => _Row.Used.ToUpper() == "NO", "used flag reset");
+			Assert.Equal("UNUSED", Column("USED", "OLJOB_A"));
+		}
+
+		[Fact]
+		public void ResetUsedFlagSendsOnlyTheUsedOutlines()
+		{
+			OpenOutlines();
+			List<string> _Sent = new List<string>();
+			TExecuteInController _Dispatch = BaseUserControlMidLvl.ExecuteInController_Dispatcher;
+			BaseUserControlMidLvl.ExecuteInController_Dispatcher = (a, m) =>
+			{
+				if (m is TResetDeleteOutline)
+					_Sent.AddRange(((TResetDeleteOutline)m).Outline.ConvertAll(r => r.Outline));
+				return _Dispatch(a, m);
+			};
+			try
+			{
+				TOutlinesRow _Row = Focus("OLJOB_A");
+				FView.SelectRow(Handle("OLJOB_B"));
+				Click("btnResetUsedFlag");
+				FHost.WaitUntil(() => _Row.Used.ToUpper() == "NO", "used flag reset");
+			}
+			finally
+			{
+				BaseUserControlMidLvl.ExecuteInController_Dispatcher = _Dispatch;
+			}
+			Assert.Equal(new[] { "OLJOB_A" }, _Sent);
+		}
+
+		[Fact]
+		public void SetUseStoredOutlinesToACategory()
+		{
+			OpenOutlines();
+			Field<ToolWindow>(FPage, "tlwConfigure").Activate(true);
+			ucConfigOutline _Config = UITestHost.Find<ucConfigOutline>(FPage, "ucConfigOutline1");
+			PopupContainerEdit _Value = UITestHost.Find<PopupContainerEdit>(_Config, "popeditUseStoredOutlines");
+			try
+			{
+				_Value.ShowPopup();
+				UITestHost.Pump();
+				UITestHost.Find<CheckEdit>(_Value.Properties.PopupControl, "radTrue").Checked = true;
+				LookUpEdit _Category = UITestHost.Find<LookUpEdit>(_Value.Properties.PopupControl, "lookUpEdit_Category");
+				_Category.Focus();
+				_Category.SelectedItem = "OLJOB";
+				Button _Set = UITestHost.Find<Button>(_Value.Properties.PopupControl, "btnSetUseStoredOutline");
+				_Set.Focus();
+				UITestHost.Pump();
+				_Set.PerformClick();
+				UITestHost.Pump();
+				Assert.Equal("OLJOB", Scalar("SELECT VALUE FROM V$SYSTEM_PARAMETER WHERE NAME = :name", "use_stored_outlines"));
+				Assert.Contains("OLJOB", UITestHost.Find<Control>(_Config, "lblLastModified").Text);
+			}
+			finally
+			{
+				Execute("UPDATE V$SYSTEM_PARAMETER SET VALUE = 'FALSE' WHERE NAME = 'use_stored_outlines'");
+				Field<ToolWindow>(FPage, "tlwCategoryOutline").Activate(false);
+			}
+		}
+
+		[Fact]
+		public void SQLEditorHandsTheStatementToSQLLabAndTheQueue()
+		{
+			TModuleStandIn[] _Modules = TModuleStandIn.RegisterAll();
+			OpenOutlines();
+			Focus("OLJOB_A");
+			ClickSQLButton("Optimize in SQL Lab");
+			ClickSQLButton("Optimize Baseline in SQL Lab");
+			ClickSQLButton("Optimize in Queue");
+			FHost.WaitUntil(() => _Modules[1].Received.Count > 0, "the queue's hand-off");
+			Assert.Contains("mode " + LabMode.OptimizeSQL + ", connection " + C_ORCL11 + ", schema , statement SELECT A FROM T", _Modules[0].Received[_Modules[0].Received.Count - 2]);
+			Assert.Contains("mode " + LabMode.SQLTranslate, _Modules[0].Received[_Modules[0].Received.Count - 1]);
+			Assert.Contains("object OLJOB.OLJOB_A, statement SELECT A FROM T", _Modules[1].Received[_Modules[1].Received.Count - 1]);
+		}
+	}
+}
