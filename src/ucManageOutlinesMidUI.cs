@@ -267,13 +267,16 @@ namespace Quest.Tuning.Oracle.OutlineManager
             }
         }
 
-        private void CopyOutlines(TOutlinesTable aOutlines)
+        private void CopyOutlines(TOutlines aOutlines)
         {
             // The focus handler is detached while rows are appended. Otherwise a focus change
             // during AddRange could run DoWhenFocusedRowChanged, and with it a hints round trip,
-            // partway through the batch.
+            // partway through the batch. The rows go to the session that asked for them, which
+            // may no longer be the current one.
             gridViewOutlines.FocusedRowChanged -= gridViewOutlines_FocusedRowChanged;
-            FSessions.CurrentSession.Outlines.AddRange(aOutlines);
+            OutlineSession _Session = FSessions.GetSessionByConnectionProfile(aOutlines.ConnectionProfile);
+            if (_Session != null)
+                _Session.Outlines.AddRange(aOutlines.Outlines);
             gridViewOutlines.FocusedRowChanged += gridViewOutlines_FocusedRowChanged;
         }
 
@@ -466,7 +469,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
                             Invoke((MethodInvoker)delegate()
                             {
-                                CopyOutlines(_Outline.Outlines);
+                                CopyOutlines(_Outline);
                             });
                         }
                         break;
@@ -475,9 +478,11 @@ namespace Quest.Tuning.Oracle.OutlineManager
                             Invoke((MethodInvoker)delegate()
                             {
                                 FocusFirstRow();
-                                // Reopens forced refresh once all batches have arrived. See the
-                                // guard in UpdateSession.
-                                FSessions.CurrentSession.AllowRefresh = true;
+                                // Reopens forced refresh of the requesting session once all
+                                // batches have arrived. See the guard in UpdateSession.
+                                OutlineSession _Session = FSessions.GetSessionByConnectionProfile(((TOutlines)bObject).ConnectionProfile);
+                                if (_Session != null)
+                                    _Session.AllowRefresh = true;
                             });
                         }
                         break;

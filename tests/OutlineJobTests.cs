@@ -14,6 +14,7 @@ using Quest.Tuning.Common.Business;
 using Quest.Tuning.Modules;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using TabComponent = Quest.Tuning.Common.TabComponent;
 
 namespace Quest.Tuning.Oracle.OutlineManager.Tests
 {
@@ -109,12 +110,13 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			return Row(FView.FocusedRowHandle);
 		}
 
-		private void Click(string aItem)
+		private void Click(string aItem, bool aPump = true)
 		{
 			// The item's first link is its tool bar button.
 			object _Link = Field<System.Collections.IList>(Field<BarItem>(FPage, aItem), "FLinks")[0];
 			Field<ToolStripItem>(_Link, "FToolItem").PerformClick();
-			UITestHost.Pump();
+			if (aPump)
+				UITestHost.Pump();
 		}
 
 		private static T Field<T>(object aObject, string aName)
@@ -286,6 +288,33 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				BaseUserControlMidLvl.ExecuteInController_Dispatcher = _Dispatch;
 			}
 			Assert.Equal(new[] { "OLJOB_A" }, _Sent);
+		}
+
+		// S4: the rows of a refresh go to the session that asked for them, though the user has
+		// switched to another session before they arrive.
+		[Fact]
+		public void RefreshedRowsGoToTheirSessionAfterASwitch()
+		{
+			OpenOutlines();
+			FHost.CreateSession("TUNER", "tuner", "ORCL10");
+			FHost.WaitUntil(() => FView.DataRowCount > 0 && Handle("OLJOB_A") < 0, "ORCL10's outlines");
+			int _Count10 = FView.DataRowCount;
+			TabComponent.ucSessionTabHeaderControl _Tabs = FHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl;
+			((RadioButton)_Tabs.GetTabPage(0).Controls[0]).PerformClick();
+			FHost.WaitUntil(() => Handle("OLJOB_A") >= 0, "ORCL11's outlines again");
+
+			Click("btnRefresh", false);
+			((RadioButton)_Tabs.GetTabPage(1).Controls[0]).PerformClick();
+			// The replies reach the window while ORCL10 shows.
+			for (System.Diagnostics.Stopwatch _Watch = System.Diagnostics.Stopwatch.StartNew(); _Watch.ElapsedMilliseconds < 2000; System.Threading.Thread.Sleep(20))
+				UITestHost.Pump();
+			Assert.Equal(_Count10, FView.DataRowCount);
+			((RadioButton)_Tabs.GetTabPage(0).Controls[0]).PerformClick();
+			FHost.WaitUntil(() => Handle("OLJOB_A") >= 0, "ORCL11's refreshed outlines");
+			// ORCL11's refresh is done, so it refreshes again.
+			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_C', 'HR', 'OLJOB', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
+			Click("btnRefresh");
+			FHost.WaitUntil(() => Handle("OLJOB_C") >= 0, "OLJOB_C after the second refresh");
 		}
 
 		[Fact]

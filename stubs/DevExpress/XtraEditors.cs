@@ -131,7 +131,7 @@ namespace DevExpress.XtraEditors
 
 		public PopupContainerEdit()
 		{
-			FButton = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", TabStop = false, FlatStyle = FlatStyle.Flat, Cursor = Cursors.Default };
+			FButton = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", TabStop = false, FlatStyle = FlatStyle.Flat, Cursor = Cursors.Default, BackColor = SystemColors.Control };
 			FButton.FlatAppearance.BorderSize = 0;
 			FButton.Click += delegate { if (IsPopupOpen) ClosePopup(); else ShowPopup(); };
 			Controls.Add(FButton);
