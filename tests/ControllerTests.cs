@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
-using System.Threading;
 using Xunit;
 
 using Quest.Tuning.Common;
@@ -20,67 +18,30 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			}
 		}
 
-		private static readonly List<object[]> FActions = new List<object[]>();
-		private static readonly AutoResetEvent FComplete = new AutoResetEvent(false);
-
-		private static object RecordAction(object aAction, object aMessage)
-		{
-			lock (FActions)
-				FActions.Add(new object[] { aAction, aMessage });
-			if (aAction.ToString().EndsWith("Complete"))
-				FComplete.Set();
-			return null;
-		}
-
-		/// <summary>
-		/// The start (CreateMainForm) may have made the singleton with its own UI delegate: the
-		/// dispatcher test takes a controller of its own and leaves none behind.
-		/// </summary>
-		private static void ForgetController()
-		{
-			typeof(TOutlineManagerController).GetField("FOutlineManagerController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-		}
-
 		[Fact]
 		public void DispatchedRepliesBecomeUIActions()
-		{
-			ForgetController();
-			try
-			{
-				DispatchedRepliesBecomeUIActionsOn(TOutlineManagerController.getOutlineManagerController(RecordAction));
-			}
-			finally
-			{
-				ForgetController();
-			}
-		}
-
-		private void DispatchedRepliesBecomeUIActionsOn(TOutlineManagerController _Controller)
 		{
 			TFakeEngine _Engine = new TFakeEngine();
 			_Engine.Replies.Add(TXMLOperator.Reply(TMessageType.Working,
 				"<Outlines><Category category=\"DEFAULT\"/><OutlineName outline=\"OL1\" used=\"YES\" creator=\"SCOTT\" timestamp=\"t\" sql_text=\"select 1 from dual\"/></Outlines>"));
 			_Engine.Replies.Add(TNonDispatchCOMError.ErrorReply("C", "M", "Mt", "ORA-00942"));
 			_Engine.Replies.Add(TXMLOperator.Reply(TMessageType.Invalid, null));
-			_Controller.Engines = new TSQLTuningBaseCOMWrapper[] { _Engine };
-			lock (FActions)
-				FActions.Clear();
-
+			List<object[]> _Actions;
 			TOutlines _Request = new TOutlines("scott/tiger@ORA11");
-			_Controller.ProcessUIRequest_Dispatcher(new TCommandWithCallerID(TOutlineManagerUIAction.Outline_GetOutlines, TManagePlanUserControl.ucManageOutlinesMidUI), _Request);
-			Assert.True(FComplete.WaitOne(10000));
+			using (RecordingController _Recorder = new RecordingController(_Engine))
+				_Actions = _Recorder.Dispatch(TOutlineManagerUIAction.Outline_GetOutlines, _Request);
 
 			Assert.Equal(new object[] {
 				TPlanDeployementManagerControllerAction.Outline_GetOutlinesWait,
 				TPlanDeployementManagerControllerAction.Outline_GetOutlinesContent,
 				TPlanDeployementManagerControllerAction.Outline_GetOutlinesError,
 				TPlanDeployementManagerControllerAction.Outline_GetOutlinesInvalid,
-				TPlanDeployementManagerControllerAction.Outline_GetOutlinesComplete }, FActions.ConvertAll(a => a[0]));
-			TOutlines _Content = (TOutlines)FActions[1][1];
+				TPlanDeployementManagerControllerAction.Outline_GetOutlinesComplete }, _Actions.ConvertAll(a => a[0]));
+			TOutlines _Content = (TOutlines)_Actions[1][1];
 			Assert.Equal("DEFAULT", _Content.Outlines[0].Category);
 			Assert.Equal("select 1 from dual", _Content.Outlines[0].SQLText);
-			Assert.Equal("ORA-00942", ((TOutlines)FActions[2][1]).ExceptionReturned.Message);
-			Assert.Same(_Request, FActions[4][1]);
+			Assert.Equal("ORA-00942", ((TOutlines)_Actions[2][1]).ExceptionReturned.Message);
+			Assert.Same(_Request, _Actions[4][1]);
 		}
 
 		[Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
@@ -24,52 +23,25 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		private const string C_ORCL11 = "tuner/tuner@ORCL11";
 		private const string C_ORCL12 = "tuner/tuner@ORCL12";
 
-		private static readonly FieldInfo FSingleton = typeof(TOutlineManagerController).GetField("FOutlineManagerController", BindingFlags.NonPublic | BindingFlags.Static);
-		private static readonly List<object[]> FActions = new List<object[]>();
-		private static readonly AutoResetEvent FComplete = new AutoResetEvent(false);
-		private static TOutlineManagerController FOwnController;
-
-		private readonly object FSavedController;
-		private readonly TOutlineManagerController FController;
 		private readonly TBaselineEngDLL FEngine = new TBaselineEngDLL();
+		private readonly RecordingController FRecorder;
+		private readonly TOutlineManagerController FController;
 
-		// The controller keeps the TExecuteInUI of its first caller, so these tests put their own
-		// controller in place while they run and then give back the one that was there.
 		public EngineTests()
 		{
-			FSavedController = FSingleton.GetValue(null);
-			FSingleton.SetValue(null, FOwnController);
-			FController = FOwnController = TOutlineManagerController.getOutlineManagerController(RecordAction);
-			FController.Engines = new TSQLTuningBaseCOMWrapper[] { FEngine };
+			FRecorder = new RecordingController(FEngine);
+			FController = FRecorder.Controller;
 		}
 
 		public void Dispose()
 		{
-			FSingleton.SetValue(null, FSavedController);
+			FRecorder.Dispose();
 		}
 
 		#region helpers
-		private static object RecordAction(object aAction, object aMessage)
-		{
-			lock (FActions)
-				FActions.Add(new object[] { aAction, aMessage });
-			if (aAction.ToString().EndsWith("Complete"))
-				FComplete.Set();
-			return null;
-		}
-
-		/// <summary>
-		/// Runs a command through the dispatcher; gives the UI actions up to Complete.
-		/// </summary>
 		private List<object[]> Dispatch(object aAction, object aMessage)
 		{
-			lock (FActions)
-				FActions.Clear();
-			FComplete.Reset();
-			FController.ProcessUIRequest_Dispatcher(new TCommandWithCallerID(aAction, TManagePlanUserControl.ucManageOutlinesMidUI), aMessage);
-			Assert.True(FComplete.WaitOne(30000));
-			lock (FActions)
-				return new List<object[]>(FActions);
+			return FRecorder.Dispatch(aAction, aMessage);
 		}
 
 		private static T Content<T>(List<object[]> aActions, string aAction)
