@@ -345,13 +345,15 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
                     // Assign new session to current.
                     FSessions.CurrentConnectionProfile = aConnectionProfile;
+                    // Read before the binding, whose focus change would store row 0 as the handle.
+                    int _FocusedHandle = FSessions.CurrentSession.FocusedHandle;
                     BindColumns();
                     // The saved handle is restored only while it still falls inside the rebound
                     // grid. Otherwise the SQL and hint panes are cleared so they do not show
                     // another session's outline.
-                    if (FSessions.CurrentSession.FocusedHandle >= 0 && FSessions.CurrentSession.FocusedHandle < gridViewOutlines.RowCount)
+                    if (_FocusedHandle >= 0 && _FocusedHandle < gridViewOutlines.RowCount)
                     {
-                        gridViewOutlines.FocusedRowHandle = FSessions.CurrentSession.FocusedHandle;
+                        gridViewOutlines.FocusedRowHandle = _FocusedHandle;
                     }
                     else
                     {
@@ -441,7 +443,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
         {
             // The query is closed while this profile is still known to FSessions; the session is
             // deleted last.
-            Action_OnGrid(TAction.CloseQuery, null, null);
+            Action_OnGrid(TAction.CloseQuery, null, aConnectionProfile);
             ucConfigOutline1.CloseSession(aConnectionProfile);
             FSessions.DeleteSession(aConnectionProfile);
         }
@@ -1220,7 +1222,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     break;
                 case TAction.CloseQuery:
                     {
-                        TCloseQuery TCQ = new TCloseQuery(FSessions.CurrentConnectionProfile);
+                        TCloseQuery TCQ = new TCloseQuery((string)aObject ?? FSessions.CurrentConnectionProfile);
                         StartWait();
                         ExecuteInController.Invoke(TOutlineManagerUIAction.Outline_CloseQuery, TCQ);
                         EndWait();

@@ -160,8 +160,9 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			Assert.Equal("OLJOB2", Row(Handle("OLJOB_C")).Category);
 		}
 
+		// Closing another session closes that session's query, not the one this grid pages through.
 		[Fact]
-		public void LaterBatchesLoadWhenTheGridScrollsNearTheEnd()
+		public void LaterBatchesLoadWhenTheGridScrollsNearTheEndAfterAnotherSessionCloses()
 		{
 			TBaselineEngDLL _Engine = (TBaselineEngDLL)TOutlineManagerController.getOutlineManagerController(null).Engines[0];
 			for (int i = 0; i < 30; i++)
@@ -169,8 +170,12 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			_Engine.BatchSize = 20;
 			try
 			{
+				FHost.CreateSession("TUNER", "tuner", "ORCL10");
 				OpenOutlines("OLJOB_A");
 				FHost.WaitUntil(() => FView.DataRowCount == 20, "first batch");
+				TabComponent.ucSessionTabHeaderControl _Tabs = FHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl;
+				((Button)_Tabs.GetTabPage(0).Controls[1]).PerformClick();
+				Assert.Equal(1, _Tabs.PageCount);
 				// The user drags the scroll bar's thumb down.
 				VScrollBar _Bar = UITestHost.Find<VScrollBar>(UITestHost.Find<DevExpressGridControl>(FPage, "gridOutlines"));
 				_Bar.Value = 200;
@@ -315,6 +320,20 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_C', 'HR', 'OLJOB', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
 			Click("btnRefresh");
 			FHost.WaitUntil(() => Handle("OLJOB_C") >= 0, "OLJOB_C after the second refresh");
+		}
+
+		[Fact]
+		public void SwitchingSessionsBringsBackTheFocusedOutline()
+		{
+			OpenOutlines();
+			Focus("OLJOB_B");
+			Assert.NotEqual(0, FView.FocusedRowHandle);
+			FHost.CreateSession("TUNER", "tuner", "ORCL10");
+			FHost.WaitUntil(() => FView.DataRowCount > 0 && Handle("OLJOB_A") < 0, "ORCL10's outlines");
+			((RadioButton)FHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl.GetTabPage(0).Controls[0]).PerformClick();
+			FHost.WaitUntil(() => Handle("OLJOB_A") >= 0, "ORCL11's outlines again");
+			Assert.Equal(Handle("OLJOB_B"), FView.FocusedRowHandle);
+			Assert.Equal("SELECT B FROM T", UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1").SQLText);
 		}
 
 		[Fact]
