@@ -137,9 +137,9 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				object _Sessions = F<object>(_Page, "FSessions");
 				((BaselineSession)_Sessions.GetType().GetProperty("CurrentSession").GetValue(_Sessions)).PageSize = 4;
-				// Rows a quarter of the grid tall: a page of 4 is more than the view shows.
+				// Rows half the grid tall: a page of 4 is more than the view shows.
 				DataGridView _Grid = UITestHost.Find<DataGridView>(F<Control>(_Page, "gridBaselines"));
-				_Grid.RowTemplate.Height = _Grid.Height / 4;
+				_Grid.RowTemplate.Height = _Grid.Height / 2;
 				Click(_Page, "btnFilter");
 				Assert.Equal(4, View(_Page).DataRowCount);
 
@@ -149,6 +149,13 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_Bar, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, 0, _Bar.Value) });
 				UITestHost.Pump();
 				Assert.Equal(6, View(_Page).DataRowCount);
+
+				// A click on the last row, then Filter: the list is read again from its first page.
+				_Grid.CurrentCell = _Grid.Rows[5].Cells[0];
+				UITestHost.Pump();
+				Click(_Page, "btnFilter");
+				Assert.Equal(4, View(_Page).DataRowCount);
+				Assert.Equal(string.Empty, String.Join(" | ", _Host.Messages));
 			}
 		}
 
@@ -222,6 +229,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				F<TextEdit>(_Page, "edtSQLText").Text = "ORDER_LINES";
 				Click(_Page, "btnFilter");
 				View(_Page).SelectRow(1);
+				// The right button goes down on a selected row, as it does to open the menu.
+				DataGridView _Grid = UITestHost.Find<DataGridView>(F<Control>(_Page, "gridBaselines"));
+				Rectangle _Cell = _Grid.GetCellDisplayRectangle(1, 0, false);
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_Grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, _Cell.X + 5, _Cell.Y + 5, 0) });
+				UITestHost.Pump();
 				Assert.Equal(2, View(_Page).GetSelectedRows().Length);
 				string[][] _Steps = {
 					new[] { "btnDisableSelectedBaseline", BaselineSession.C_ENABLED, "NO" }, new[] { "btnEnableSelectedBaseline", BaselineSession.C_ENABLED, "YES" },
@@ -413,6 +425,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
 				F<DevExpress.XtraTab.XtraTabControl>(_Page, "tabControlHeader").SelectedTabPageIndex = 2;
+				// A 10g connection has no SQL management privilege: the migration is refused.
+				TConnectionManager.OpenConnection("TUNER/tuner@ORCL10").Dispose();
+				F<ucChooseConnection>(_Page, "ucChooseConnMigrate").lkpConnection.EditValue = "TUNER/tuner@ORCL10";
+				Click(_Page, "btnEIMMigrate");
+				Assert.Contains(_Host.Messages, m => m.Contains("does not have the privilege to migrate"));
 				TConnectionManager.OpenConnection(C_TUNER12).Dispose();
 				F<ucChooseConnection>(_Page, "ucChooseConnMigrate").lkpConnection.EditValue = C_TUNER12;
 				try

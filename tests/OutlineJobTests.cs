@@ -133,15 +133,20 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		/// <summary>
-		/// Types into the open cell editor and leaves it, as a click elsewhere in the grid does.
+		/// Types into the open cell editor and leaves it, as a click elsewhere in the grid does, or presses Enter.
 		/// </summary>
-		private void TypeInCell(string aText)
+		private void TypeInCell(string aText, bool aEnter = false)
 		{
 			DataGridView _Grid = UITestHost.Find<DataGridView>(UITestHost.Find<DevExpressGridControl>(FPage, "gridOutlines"));
 			Control _Editor = _Grid.Controls[_Grid.Controls.Count - 1];
 			Assert.True(_Editor.Focused, "cell editor open");
 			_Editor.Text = aText;
-			_Editor.Parent.Focus();
+			// Enter goes through the message loop's key preprocessing, as a key press does.
+			Message _Key = Message.Create(_Editor.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
+			if (aEnter && (_Editor.PreProcessControlMessage(ref _Key) != PreProcessControlState.MessageProcessed))
+				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(_Editor, new object[] { _Key });
+			if (!aEnter)
+				_Editor.Parent.Focus();
 			UITestHost.Pump();
 		}
 		#endregion
@@ -204,7 +209,16 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		public void RenameInTheDialogWhenGroupedByOutline()
 		{
 			OpenOutlines();
-			Field<DevExpress.XtraGrid.Columns.GridColumn>(FPage, "grdcolOutline").Group();
+			// The user groups by the Outline column from its header's menu.
+			DataGridView _Grid = UITestHost.Find<DataGridView>(UITestHost.Find<DevExpressGridControl>(FPage, "gridOutlines"));
+			System.Drawing.Rectangle _Header = _Grid.GetCellDisplayRectangle(1, -1, false);
+			typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(_Grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, _Header.X + 5, _Header.Y + 5, 0) });
+			foreach (WeakReference _Menu in (System.Collections.IEnumerable)typeof(ToolStripManager).GetField("toolstrips", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))
+				if ((_Menu.Target is ContextMenuStrip) && ((ContextMenuStrip)_Menu.Target).Visible)
+					foreach (ToolStripItem _Item in ((ContextMenuStrip)_Menu.Target).Items)
+						if (_Item.Text == "Group By This Column")
+							_Item.PerformClick();
+			Assert.Equal("Outline", FView.GroupedColumns[FView.GroupCount - 1].FieldName);
 			TOutlinesRow _Row = Focus("OLJOB_A");
 			FHost.Answer<RenameDialog>(d => { UITestHost.Find<TextBox>(d).Text = "OLJOB_R"; ((Button)d.AcceptButton).PerformClick(); });
 			Click("btnRenameOutline");
@@ -218,7 +232,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			OpenOutlines();
 			TOutlinesRow _Row = Focus("OLJOB_A");
 			Click("btnRenameOutline");
-			TypeInCell("OLJOB_S");
+			// An empty name is refused once and the editor opens again on the same row.
+			TypeInCell("", true);
+			FHost.WaitUntil(() => FHost.Messages.Count > 0, "the message");
+			Assert.Equal(new[] { "Error: The outline name cannot be empty." }, FHost.Messages);
+			TypeInCell("OLJOB_S", true);
 			Assert.Equal("OLJOB_S", _Row.Outline);
 			Assert.Equal("OLJOB", Column("CATEGORY", "OLJOB_S"));
 			Assert.Equal("", Column("CATEGORY", "OLJOB_A"));

@@ -30,11 +30,11 @@ namespace DevExpress.XtraGrid
 
 		private BaseView FMainView;
 		private object FDataSource;
-		internal readonly DataGridView FGrid;
+		internal readonly GridDataGridView FGrid;
 
 		public GridControl()
 		{
-			FGrid = new DataGridView
+			FGrid = new GridDataGridView
 			{
 				Dock = DockStyle.Fill, VirtualMode = true, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
 				AllowUserToResizeRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
@@ -86,6 +86,19 @@ namespace DevExpress.XtraGrid
 
 	public class ViewRepositoryCollection : DXCollection<BaseView>
 	{
+	}
+
+	// The DataGridView under a GridControl. The right button leaves focus and selection to the view's MouseDown
+	// handlers, as the grid does: a right click on a selected row keeps the selection.
+	internal class GridDataGridView : DataGridView
+	{
+		internal MouseEventHandler FRightMouseDown;
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right && FRightMouseDown != null) FRightMouseDown(this, e);
+			else base.OnMouseDown(e);
+		}
 	}
 }
 
@@ -582,6 +595,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			int prev = FocusedRowHandle;
 			FFocusedIndex = -1;
 			FHandleOf.Clear();
+			FRows.Clear();
 			BuildColumns();
 			Rebuild(prev);
 		}
@@ -702,8 +716,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 				grid.CellDoubleClick += delegate(object s, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) ShowEditor(); };
 				grid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
 				grid.KeyDown += Grid_KeyDown;
-				grid.Scroll += delegate { CloseEditor(); CheckTopRow(); };
-				grid.MouseDown += delegate(object s, MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); };
+				grid.Scroll += delegate { CloseEditor(); if (!FSync) CheckTopRow(); };
+				aGrid.FGrid.FRightMouseDown = delegate(object s, MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); };
+				grid.MouseDown += aGrid.FGrid.FRightMouseDown;
 				grid.MouseMove += delegate(object s, MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); };
 				grid.MouseUp += Grid_MouseUp;
 				grid.ColumnWidthChanged += delegate(object s, DataGridViewColumnEventArgs e) { if (e.Column.Index < FShown.Count) FShown[e.Column.Index].FWidth = e.Column.Width; };
@@ -751,6 +766,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			shown.Sort(delegate(GridColumn a, GridColumn b) { int c = a.VisibleIndex.CompareTo(b.VisibleIndex); return c != 0 ? c : Columns.IndexOf(a).CompareTo(Columns.IndexOf(b)); });
 			Sync(delegate
 			{
+				// Under Mono, removing rows moves a current cell that is far down onto rows already gone.
+				grid.CurrentCell = null;
 				grid.RowCount = 0;
 				grid.Columns.Clear();
 				FShown = shown;
@@ -936,15 +953,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 		private void ShowColumnMenu(GridColumn aColumn, Point aLocation)
 		{
 			ContextMenuStrip menu = new ContextMenuStrip();
-			string[] captions = { "Sort Ascending", "Sort Descending", "Clear Sorting" };
+			bool grouped = GroupedColumns.Contains(aColumn);
+			string[] captions = { "Sort Ascending", "Sort Descending", "Clear Sorting", grouped ? "UnGroup" : "Group By This Column" };
 			ColumnSortOrder[] orders = { ColumnSortOrder.Ascending, ColumnSortOrder.Descending, ColumnSortOrder.None };
 			for (int i = 0; i < captions.Length; i++)
 			{
 				string caption = captions[i];
-				ColumnSortOrder order = orders[i];
+				int at = i;
 				menu.Items.Add(caption, null, delegate
 				{
-					SortColumn(aColumn, order);
+					if (at < orders.Length) SortColumn(aColumn, orders[at]);
+					else GroupColumn(aColumn, !grouped);
 					if (GridMenuItemClick != null) GridMenuItemClick(this, new GridMenuItemClickEventArgs(GridMenuType.Column, new DXMenuItem(caption), aColumn));
 				});
 			}
@@ -981,6 +1000,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			FEditColumn = column;
 			FEditIndex = FRows[handle];
 			editor.KeyDown += Editor_KeyDown;
+			// Enter and Escape are the editor's keys, not the DataGridView's dialog keys.
+			editor.PreviewKeyDown += delegate(object s, PreviewKeyDownEventArgs e) { e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape; };
 			// The value is posted before the repository item's Leave handler runs, so the handler may put it back.
 			MethodInvoker close = delegate { if (FEditor == editor) CloseEditor(); };
 			if (editor is TextEdit) ((TextEdit)editor).FBeforeLeave = close;
