@@ -385,9 +385,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
 				string _File = DumpFile("bljob_export");
 				F<TextEdit>(_Page, "txtEdtFilePathExport").Text = _File;
+				// The button is disabled while the export runs; the export may end before Click returns.
+				bool _Disabled = false;
+				F<Button>(_Page, "btnEIMExport").EnabledChanged += (s, e) => _Disabled |= !((Button)s).Enabled;
 				Click(_Page, "btnEIMExport");
-				Assert.False(F<Button>(_Page, "btnEIMExport").Enabled);
-				_Host.WaitUntil(() => F<Button>(_Page, "btnEIMExport").Enabled, "the end of the export");
+				_Host.WaitUntil(() => _Disabled && F<Button>(_Page, "btnEIMExport").Enabled, "the end of the export");
 				Assert.StartsWith("1 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 				Assert.Contains(C_PLAN, File.ReadAllText(_File));
 			}
