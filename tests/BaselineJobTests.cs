@@ -376,6 +376,19 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			return _File;
 		}
 
+		// Exports to the dump file aName and waits for the end: the button is disabled while the export runs,
+		// which may end before Click returns.
+		private static string Export(UITestHost aHost, ucBaselines aPage, string aName)
+		{
+			string _File = DumpFile(aName);
+			F<TextEdit>(aPage, "txtEdtFilePathExport").Text = _File;
+			bool _Disabled = false;
+			F<Button>(aPage, "btnEIMExport").EnabledChanged += (s, e) => _Disabled |= !((Button)s).Enabled;
+			Click(aPage, "btnEIMExport");
+			aHost.WaitUntil(() => _Disabled && F<Button>(aPage, "btnEIMExport").Enabled, "the end of the export");
+			return _File;
+		}
+
 		[Fact]
 		public void ExportWritesTheCurrentBaselineToTheDumpFile()
 		{
@@ -383,13 +396,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
-				string _File = DumpFile("bljob_export");
-				F<TextEdit>(_Page, "txtEdtFilePathExport").Text = _File;
-				// The button is disabled while the export runs; the export may end before Click returns.
-				bool _Disabled = false;
-				F<Button>(_Page, "btnEIMExport").EnabledChanged += (s, e) => _Disabled |= !((Button)s).Enabled;
-				Click(_Page, "btnEIMExport");
-				_Host.WaitUntil(() => _Disabled && F<Button>(_Page, "btnEIMExport").Enabled, "the end of the export");
+				string _File = Export(_Host, _Page, "bljob_export");
 				Assert.StartsWith("1 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 				Assert.Contains(C_PLAN, File.ReadAllText(_File));
 			}
@@ -402,10 +409,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
-				string _File = DumpFile("bljob_import");
-				F<TextEdit>(_Page, "txtEdtFilePathExport").Text = _File;
-				Click(_Page, "btnEIMExport");
-				_Host.WaitUntil(() => File.Exists(_File) && !F<Control>(_Page, "progressBarExport").Visible, "the export");
+				string _File = Export(_Host, _Page, "bljob_import");
 				using (TDBAccessHelper _DB = new TDBAccessHelper(C_TUNER11))
 					Assert.True(_DB.DeletePlanBaseline(C_HANDLE, C_PLAN, true));
 
@@ -526,13 +530,6 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				if (_Tabs.GetTabPage(i).TabName == aTab)
 					((RadioButton)_Tabs.GetTabPage(i).Controls[0]).PerformClick();
 			UITestHost.Pump();
-		}
-
-		private static void Export(UITestHost aHost, ucBaselines aPage, string aName)
-		{
-			F<TextEdit>(aPage, "txtEdtFilePathExport").Text = DumpFile(aName);
-			Click(aPage, "btnEIMExport");
-			aHost.WaitUntil(() => F<Button>(aPage, "btnEIMExport").Enabled, "the end of the export");
 		}
 
 		[Fact]

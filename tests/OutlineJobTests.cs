@@ -141,11 +141,14 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			Control _Editor = _Grid.Controls[_Grid.Controls.Count - 1];
 			Assert.True(_Editor.Focused, "cell editor open");
 			_Editor.Text = aText;
-			// Enter goes through the message loop's key preprocessing, as a key press does.
-			Message _Key = Message.Create(_Editor.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
-			if (aEnter && (_Editor.PreProcessControlMessage(ref _Key) != PreProcessControlState.MessageProcessed))
-				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(_Editor, new object[] { _Key });
-			if (!aEnter)
+			if (aEnter)
+			{
+				// Enter goes through the message loop's key preprocessing, as a key press does.
+				Message _Key = Message.Create(_Editor.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
+				if (_Editor.PreProcessControlMessage(ref _Key) != PreProcessControlState.MessageProcessed)
+					typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(_Editor, new object[] { _Key });
+			}
+			else
 				_Editor.Parent.Focus();
 			UITestHost.Pump();
 		}
