@@ -107,10 +107,10 @@ namespace Quest.Tuning.Oracle.OutlineManager
 							e.Message.ToString(), 
 							rcBaseline.ErrorOccursDuringBrowsingDataFromDatabase,
 							MessageBoxButtons.OK);
-						gridBaselines.RefreshDataSource();
-						gridControlExportImportMigrate.RefreshDataSource();
-						gridViewBaselines.UpdateCurrentRow();
 					}
+					gridBaselines.RefreshDataSource();
+					gridControlExportImportMigrate.RefreshDataSource();
+					gridViewBaselines.UpdateCurrentRow();
 					break;
 				case TAction.DisableBaseline:
 					try
@@ -562,11 +562,11 @@ namespace Quest.Tuning.Oracle.OutlineManager
 					break;
 				case TAction.OptimizeSQLInSQLab:
 				case TAction.OptimizeSQLInSQLabBaseline:
-					// The connection is checked before the lab request is built. On failure the
-					// method returns before UpdateActions and EndWait.
+					// The connection is checked before the lab request is built. On failure no
+					// request is sent, and UpdateActions and EndWait still run.
 					if (!this.CheckConnection(FSessions.CurrentConnectionProfile))
 					{
-						return;
+						break;
 					}
 					WFSSQLToLab wFSSQLToLab = new WFSSQLToLab();
 					wFSSQLToLab.ConnectionProfile = FSessions.CurrentConnectionProfile;

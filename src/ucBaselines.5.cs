@@ -107,8 +107,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
             try
             {
-                // EndWait is reached only on the success path, so an exception here leaves the
-                // wait state on while the error message is shown.
+                // An exception here ends the wait state after the error message is shown.
                 StartWait();
                 if ((FSessions.CurrentSession != null) && (e.FocusedRowHandle >= 0))
                 {
@@ -171,6 +170,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
             catch (Exception ex)
             {
                 Quest.Tuning.MessageBox.ShowMessage.Error(ex.Message.ToString(), rcBaseline.ErrorOccursDuringBrowsingDataFromDatabase, MessageBoxButtons.OK);
+                EndWait();
             }
         }
 
@@ -265,13 +265,19 @@ namespace Quest.Tuning.Oracle.OutlineManager
                 try
                 {
                     // BeginDataUpdate and EndDataUpdate stop the grid redrawing on each appended
-                    // row. If BrowseData throws, EndDataUpdate is skipped and the exception is
-                    // swallowed, so the view stays in update mode.
+                    // row. If BrowseData throws, the error is shown and the view still leaves
+                    // update mode.
                     gridViewBaselines.BeginDataUpdate();
                     BrowseData(false, FSessions.CurrentSession.FilterType, FSessions.CurrentSession.FilterString);
+                }
+                catch (Exception ex)
+                {
+                    Quest.Tuning.MessageBox.ShowMessage.Error(ex.Message.ToString(), rcBaseline.ErrorOccursDuringBrowsingDataFromDatabase, MessageBoxButtons.OK);
+                }
+                finally
+                {
                     gridViewBaselines.EndDataUpdate();
                 }
-                catch { }
             }
         }
         #endregion

@@ -354,19 +354,23 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
         private void radTrue_EditValueChanged(object sender, EventArgs e)
         {
-            // Mirrors radFALSE_CheckedChanged. The popup can clear both radios, but after any user
-            // click the pair is kept opposite, and the shared handler refreshes the button and
-            // category state.
-            radFALSE.Checked = !radTrue.Checked;
+            // Mirrors radFALSE_CheckedChanged. Only a check clears the partner, so the popup can
+            // clear both radios; the shared handler refreshes the button and category state.
+            if (radTrue.Checked)
+            {
+                radFALSE.Checked = false;
+            }
             radgrpUseStoredOutline_SelectedIndexChanged(sender, e);
         }
 
         private void radFALSE_CheckedChanged(object sender, EventArgs e)
         {
-            // Checking one radio always unchecks the other, so exactly one of the pair ends up
-            // checked after a user click. The partner's own handler then runs and sets this one
-            // again, which ends the loop because the value no longer changes.
-            radTrue.Checked = !radFALSE.Checked;
+            // Checking one radio unchecks the other, so exactly one of the pair ends up checked
+            // after a user click. Unchecking leaves the partner as it is.
+            if (radFALSE.Checked)
+            {
+                radTrue.Checked = false;
+            }
             radgrpUseStoredOutline_SelectedIndexChanged(sender, e);
         }
     }

@@ -369,8 +369,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     try
                     {
                         // AllowRefresh is false while a load is running and is set back to true
-                        // only when GetOutlinesComplete arrives. A second forced refresh during a
-                        // load returns here and starts no second load.
+                        // when GetOutlinesComplete arrives or the reload fails. A second forced
+                        // refresh during a load returns here and starts no second load.
                         if (!FSessions.CurrentSession.AllowRefresh)
                         {
                             return;
@@ -390,6 +390,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     }
                     catch (Exception ex)
                     {
+                        // No load runs after a failure, so the next forced refresh may start one.
+                        FSessions.CurrentSession.AllowRefresh = true;
                         ShowMessage.Error(ex.Message.ToString(), rcOutline.ErrorOccursDuringBrowsingDataFromDatabase, MessageBoxButtons.OK);
                     }
 
@@ -891,10 +893,15 @@ namespace Quest.Tuning.Oracle.OutlineManager
         {
             TListOfOutlineProcessing OutlineProcessingToRemove = new TListOfOutlineProcessing(new TOutlineProcessing[] { ActionToOutlineProcessing(aActionWantToPerform) });
 
-            foreach (TOutlinesRow _Outln in aSelectedOutlines)
+            // The controller's replies come on its worker thread; the marks are read on the UI
+            // thread.
+            Invoke((MethodInvoker)delegate()
             {
-                _Outln.OutlineProcessing.RemoveAll(OutlineProcessingToRemove);
-            }
+                foreach (TOutlinesRow _Outln in aSelectedOutlines)
+                {
+                    _Outln.OutlineProcessing.RemoveAll(OutlineProcessingToRemove);
+                }
+            });
         }
 
         #endregion

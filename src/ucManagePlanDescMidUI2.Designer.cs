@@ -26,7 +26,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucManagePlanDescMidUI2));
-            this.imageList1 = new System.Windows.Forms.ImageList();
+            this.components = new System.ComponentModel.Container();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.hyperLinkEdit1 = new Quest.Tuning.Common.DevExpressHyperLinkEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
@@ -47,7 +48,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
             // tableLayoutPanel1
             // 
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
-            this.tableLayoutPanel1.Controls.Add(this.hyperLinkEdit1, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.hyperLinkEdit1, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.labelControl2, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.btnCreateSession, 0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";

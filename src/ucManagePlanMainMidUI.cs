@@ -249,7 +249,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
         /// </summary>
         private object BringToFrontOutlinePage(object bObject)
         {
-            DefaultTabPage.Controls.Clear();
+            DefaultTabPage?.Controls.Clear();
             pnlManagePlanMain.BringToFront();
             pnlManagePlanMain.Visible = true;
             pnlManagePlanDesc.Visible = false;

@@ -96,10 +96,13 @@ namespace Quest.Tuning.Oracle.OutlineManager
                         ConnectionProvided = tWfc.ConnectionProfile;
                         ucSessionTabControl1.btnCreate.PerformClick();
 
-                        BaseUserControlObj.ExecuteInUIToUserControl(
-                            new TCommandWithCallerID(TManagePlanUIToUIAction.ManagePlanMain_WorkflowForFocusedSession,
-                                TManagePlanUserControl.ucBaselineMainMidUI),
-                            tWfc);
+                        if (FConnectionProfileINUse.Contains(tWfc.ConnectionProfile))
+                        {
+                            BaseUserControlObj.ExecuteInUIToUserControl(
+                                new TCommandWithCallerID(TManagePlanUIToUIAction.ManagePlanMain_WorkflowForFocusedSession,
+                                    TManagePlanUserControl.ucBaselineMainMidUI),
+                                tWfc);
+                        }
                         break;
                     case TManagePlanUIToUIAction.ManagePlanTab_CreateNewSessionFromQAIT:
                         // The workspace gives the profile, so no connection dialog is shown.
@@ -412,8 +415,12 @@ namespace Quest.Tuning.Oracle.OutlineManager
                 canClose = e.Cancel;
                 var tSessionObject = (TSessionObject)e.TagObject;
                 OnCheckWorking(tSessionObject.ParentHandle, ref canClose);
-                // After this, e.Cancel holds the in-progress result returned by the controller.
-                CloseTabHandle(tSessionObject, ref canClose);
+                // After this, e.Cancel holds the in-progress result returned by the controller; a
+                // session that is still working is kept, as in the remove handler.
+                if (!canClose)
+                {
+                    CloseTabHandle(tSessionObject, ref canClose);
+                }
                 e.Cancel = canClose;
             }
         }

@@ -494,6 +494,33 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				Assert.Contains("mode " + LabMode.LM_OPLAB_BL_TO_SQL_PROFILES, _Modules[0].Received[1]);
 				Assert.Contains("object SALES." + C_PLAN + ", statement " + _Text, Assert.Single(_Modules[1].Received));
 				Assert.Empty(_Host.Messages);
+
+				// While the database refuses the logon, SQL Lab gets nothing and the wait ends.
+				using (OracleConnection _Connection = TConnectionManager.OpenConnection(C_TUNER11))
+				using (OracleCommand _Command = new OracleCommand("SET PASSWORD = PASSWORD('refused')", _Connection))
+				{
+					_Command.ExecuteNonQuery();
+					MySqlConnector.MySqlConnection.ClearAllPools();
+					try
+					{
+						F<ToolStripItem>(_Editor, "btnOptimizeInSQLab").PerformClick();
+						UITestHost.Pump();
+					}
+					finally
+					{
+						_Command.CommandText = "SET PASSWORD = PASSWORD('tuner')";
+						_Command.ExecuteNonQuery();
+					}
+				}
+				Assert.Equal(2, _Modules[0].Received.Count);
+				Assert.Equal(Cursors.Default, _Page.Cursor);
+
+				// With no row in the grid, the queue gets the statement without an object.
+				F<TextEdit>(_Page, "edtSQLText").Text = "no such statement";
+				Click(_Page, "btnFilter");
+				F<ToolStripItem>(_Editor, "btnOptimizeInQueue").PerformClick();
+				UITestHost.Pump();
+				Assert.Contains("object ., statement", _Modules[1].Received[1]);
 			}
 		}
 

@@ -379,6 +379,12 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				UITestHost.Pump();
 				Assert.Equal("OLJOB", Scalar("SELECT VALUE FROM V$SYSTEM_PARAMETER WHERE NAME = :name", "use_stored_outlines"));
 				Assert.Contains("OLJOB", UITestHost.Find<Control>(_Config, "lblLastModified").Text);
+				// Opened again, the popup asks for a fresh choice.
+				_Value.ShowPopup();
+				UITestHost.Pump();
+				Assert.False(UITestHost.Find<CheckEdit>(_Value.Properties.PopupControl, "radTrue").Checked);
+				Assert.False(UITestHost.Find<CheckEdit>(_Value.Properties.PopupControl, "radFALSE").Checked);
+				Assert.False(_Set.Enabled);
 			}
 			finally
 			{
