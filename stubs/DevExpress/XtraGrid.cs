@@ -874,7 +874,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			appearance.TextOptions.HAlignment = column.AppearanceCell.TextOptions.HAlignment;
 			RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, appearance, e.RowIndex, column, value,
 				DisplayTextOf(e.RowIndex, column, value));
-			e.PaintBackground(e.CellBounds, selected);
+			// Mono's PaintBackground leaves out the selection colour, under which the selected row's text is drawn.
+			using (SolidBrush brush = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(brush, e.CellBounds);
+			e.Paint(e.CellBounds, DataGridViewPaintParts.Border);
 			CustomDrawCell(this, args);
 			e.Handled = args.Handled;
 		}
