@@ -164,12 +164,13 @@ namespace Quest.Tuning.Oracle.OutlineManager
                 // Milestone 0 is passed as a plain cast so the actions update without a specific
                 // milestone.
                 UpdateActions((TBaselineMilestone)0);
-
-                EndWait();
             }
             catch (Exception ex)
             {
                 Quest.Tuning.MessageBox.ShowMessage.Error(ex.Message.ToString(), rcBaseline.ErrorOccursDuringBrowsingDataFromDatabase, MessageBoxButtons.OK);
+            }
+            finally
+            {
                 EndWait();
             }
         }
