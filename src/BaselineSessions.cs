@@ -60,8 +60,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     FCurrentSession = null;
                 }
 
-                ((TDBAccessHelper)session.DBAccessHelper).CloseDataReader();
-                ((TDBAccessHelper)session.DBAccessHelper).Dispose();
+                session.DBAccessHelper.CloseDataReader();
+                session.DBAccessHelper.Dispose();
                 Sessions.Remove(session);
             }
         }
