@@ -154,7 +154,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
                 // With the current-baseline scope, the export/import/migrate grid filters on the
                 // focused row, so it must be refreshed whenever focus moves.
-                if (radioGroupSelection.SelectedIndex == (int)TExportImportMigrateScope.Scope_Baseline)
+                if (radioGroupSelection.SelectedIndex == TExportImportMigrateScope.Scope_Baseline)
                 {
                     //This line is for always show the controls after move to another row.
                     gridControlExportImportMigrate.RefreshDataSource();
