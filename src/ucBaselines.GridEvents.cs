@@ -161,9 +161,9 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     EnDisableEIM();
                 }
 
-                // Milestone 0 is passed as a plain cast so the actions update without a specific
+                // Milestone 0, bmNone, is passed so the actions update without a specific
                 // milestone.
-                UpdateActions((TBaselineMilestone)0);
+                UpdateActions(TBaselineMilestone.bmNone);
             }
             catch (Exception ex)
             {
@@ -247,7 +247,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
             // every selection change.
             gridControlExportImportMigrate.RefreshDataSource();
 
-            UpdateActions((TBaselineMilestone)0);
+            UpdateActions(TBaselineMilestone.bmNone);
         }
         ///If you set the grid data source as DataTable, when you don't sort all data, grid will get the rest data as the about scroll moves
         private void gridViewBaselines_TopRowChanged_1(object sender, EventArgs e)
