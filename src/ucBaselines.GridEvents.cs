@@ -313,13 +313,12 @@ namespace Quest.Tuning.Oracle.OutlineManager
             {
                 DataRow row = FSessions.CurrentSession.BaselineTable.Rows[e.ListSourceRow];
                 //Use case
-                var action = radioGroupSelection.SelectedIndex;
                 // These case values follow the radio group's item order: 0 is the current
                 // baseline, 1 is the selected baselines, 2 is all baselines. Any other index
                 // leaves the row's filter result unchanged.
-                switch (action)
+                switch (radioGroupSelection.SelectedIndex)
                 {
-                    case 0:
+                    case TExportImportMigrateScope.Scope_Baseline:
                         //Current Baseline
                         e.Visible = row == GetCurrentRowBaseline();
                         // Handled is set only when the row is hidden, so a visible row still goes
@@ -327,7 +326,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
                         e.Handled = !e.Visible;
                         break;
 
-                    case 1:
+                    case TExportImportMigrateScope.Scope_BaselineSelected:
                         //Selected Baselines
                         e.Visible = false;
                         // The selected rows are fetched again for every source row, so filtering
@@ -343,7 +342,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
                         e.Handled = !e.Visible;
                         break;
 
-                    case 2:
+                    case TExportImportMigrateScope.Scope_Database:
                         //All Baselines
                         e.Visible = true;
                         e.Handled = !e.Visible;
