@@ -488,10 +488,10 @@ namespace Quest.Tuning.Oracle.OutlineManager
             if ((string.IsNullOrEmpty(txtEdtFilePathMigrate.Text)) || (ValidateEIMDumpFilePath(txtEdtFilePathMigrate.Text) && WarnReplaceFile(txtEdtFilePathMigrate.Text)))
             {
                 //check target database privileges
-                object obj = FSessions.CurrentSession.DBAccessHelper.GetDatabasePrivilege(ucChooseConnMigrate.CurrentProfileString);
-                if (obj is ConnectionPrivilege)
+                object targetPrivilege = FSessions.CurrentSession.DBAccessHelper.GetDatabasePrivilege(ucChooseConnMigrate.CurrentProfileString);
+                if (targetPrivilege is ConnectionPrivilege)
                 {
-                    ConnectionPrivilege cp = (ConnectionPrivilege)obj;
+                    ConnectionPrivilege cp = (ConnectionPrivilege)targetPrivilege;
                     if ((!cp.PrivBaseline.AdminSQLManObj) || (!cp.PrivBaseline.CreateTable))
                     {
                         Quest.Tuning.MessageBox.ShowMessage.Warning(rcBaseline.TargetConnectionDoesNotHavePrivilegeForMigrate, MessageBoxButtons.OK);
