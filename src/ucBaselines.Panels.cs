@@ -118,13 +118,13 @@ namespace Quest.Tuning.Oracle.OutlineManager
             // Actions are allowed only at resting milestones, a finished export, import or migrate
             // included. Begin milestones, End milestones and EmptyDataTableCreated all leave the
             // grid actions and check-box columns disabled.
-            bool lWIP = ((aMilestone == Common.TBaselineMilestone.Initial) || (aMilestone == Common.TBaselineMilestone.CaptureStatusChangedCompleted) || (aMilestone == Common.TBaselineMilestone.DataFetched) || (aMilestone == Common.TBaselineMilestone.ActionCompleted) || (aMilestone == Common.TBaselineMilestone.CompleteExport) || (aMilestone == Common.TBaselineMilestone.CompleteImport) || (aMilestone == Common.TBaselineMilestone.CompleteMigrate));
-            bool lEnabled = lSelected && lWIP && this.CurrentSessionPrivilege.SessionPrivilege_AllowUpdateBaseline;
+            bool lResting = ((aMilestone == Common.TBaselineMilestone.Initial) || (aMilestone == Common.TBaselineMilestone.CaptureStatusChangedCompleted) || (aMilestone == Common.TBaselineMilestone.DataFetched) || (aMilestone == Common.TBaselineMilestone.ActionCompleted) || (aMilestone == Common.TBaselineMilestone.CompleteExport) || (aMilestone == Common.TBaselineMilestone.CompleteImport) || (aMilestone == Common.TBaselineMilestone.CompleteMigrate));
+            bool lEnabled = lSelected && lResting && this.CurrentSessionPrivilege.SessionPrivilege_AllowUpdateBaseline;
             // Bulk status buttons also need a selected data row. The check-box columns below only
             // need the resting milestone and the update privilege.
             this.btnEnableSelectedBaseline.Enabled = this.btnDisableSelectedBaseline.Enabled = this.btnFixSelectedBaseline.Enabled = this.btnNotFixSelectedBaseline.Enabled = this.btnAutoPurgeSelectedBaseline.Enabled = this.btnNotAutoPurgeSelectedBaseline.Enabled = this.btnDeleteSelectedBaseline.Enabled = lEnabled;
 
-            bool lAllowEdit = lWIP && this.CurrentSessionPrivilege.SessionPrivilege_AllowUpdateBaseline;
+            bool lAllowEdit = lResting && this.CurrentSessionPrivilege.SessionPrivilege_AllowUpdateBaseline;
             this.grdcolEnabled.OptionsColumn.AllowEdit = this.grdcolAutoPurge.OptionsColumn.AllowEdit = this.grdcolFixed.OptionsColumn.AllowEdit = lAllowEdit;
 
             // Space and retention controls depend only on the configure privilege, not on the
