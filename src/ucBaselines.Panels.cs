@@ -499,13 +499,13 @@ namespace Quest.Tuning.Oracle.OutlineManager
         {
             switch (this.radioGroupSelection.SelectedIndex)
             {
-                case 0:
+                case TExportImportMigrateScope.Scope_Baseline:
                     return Quest.Tuning.Common.TActionScope.Focused;
-                case 1:
+                case TExportImportMigrateScope.Scope_BaselineSelected:
                     return Quest.Tuning.Common.TActionScope.Selected;
-                case 2:
+                case TExportImportMigrateScope.Scope_Database:
                     return Quest.Tuning.Common.TActionScope.All;
-                case 3:
+                case TExportImportMigrateScope.Scope_AdHoc:
                     return Quest.Tuning.Common.TActionScope.Filtered;
             }
 
@@ -628,10 +628,10 @@ namespace Quest.Tuning.Oracle.OutlineManager
                 // choices, the hint text set earlier is left as it was.
                 switch (this.radioGroupSelection.SelectedIndex)
                 {
-                    case 1:
+                    case TExportImportMigrateScope.Scope_BaselineSelected:
                         this.lblSelectedHint.Text = rcBaseline.SelectPlansInTheBaselinesWindowToExport;
                         break;
-                    case 2:
+                    case TExportImportMigrateScope.Scope_Database:
                         this.lblSelectedHint.Text = rcBaseline.AllBaselinesInYourDatabaseWillBeExported;
                         break;
                 }
@@ -654,10 +654,10 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
                 switch (this.radioGroupSelection.SelectedIndex)
                 {
-                    case 1:
+                    case TExportImportMigrateScope.Scope_BaselineSelected:
                         this.lblSelectedHint.Text = rcBaseline.SelectPlansInTheBaselinesWindowToMigrate;
                         break;
-                    case 2:
+                    case TExportImportMigrateScope.Scope_Database:
                         this.lblSelectedHint.Text = rcBaseline.AllBaselinesInYourDatabaseWillBeMigrated;
                         break;
                 }
