@@ -26,25 +26,25 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				|| this.FSessions.CurrentSession.Milestone == TBaselineMilestone.CompleteMigrate);
 			// Export and migrate work on the rows shown in the grid, so they also need at least
 			// one row. Import reads from a file and does not need any rows.
-			bool bDataRowCount = (this.gridViewExportImportMigrate.DataRowCount>0);
+			bool bHasDataRows = (this.gridViewExportImportMigrate.DataRowCount>0);
 
 			//Export
-			this.btnBrowseFileExport.Enabled=this.txtEdtFilePathExport.Enabled=bEnable & bDataRowCount;
+			this.btnBrowseFileExport.Enabled=this.txtEdtFilePathExport.Enabled=bEnable & bHasDataRows;
 			//Import
 			this.btnBrowseFileImport.Enabled=this.txtEdtFilePathImport.Enabled=bEnable;	
 			//Migrate
-			this.btnBrowseFileMigrate.Enabled=this.txtEdtFilePathMigrate.Enabled=bEnable & bDataRowCount;
+			this.btnBrowseFileMigrate.Enabled=this.txtEdtFilePathMigrate.Enabled=bEnable & bHasDataRows;
 			this.ucChooseConnMigrate.Enabled = bEnable;
 
 			// The action buttons also need a target. Export and import need a file path, and
 			// migrate needs a chosen connection.
-			this.btnEIMExport.Enabled=bEnable & bDataRowCount 
+			this.btnEIMExport.Enabled=bEnable & bHasDataRows 
 				&& !string.IsNullOrEmpty(this.txtEdtFilePathExport.Text);
 			this.btnEIMImport.Enabled=bEnable  
 				&& !string.IsNullOrEmpty(this.txtEdtFilePathImport.Text);
 			// Migrating to the connection the session is already on is blocked. The target profile
 			// must be non-empty and differ from the current one.
-			this.btnEIMMigrate.Enabled=bEnable & bDataRowCount
+			this.btnEIMMigrate.Enabled=bEnable & bHasDataRows
 				&& !string.IsNullOrEmpty(this.ucChooseConnMigrate.CurrentProfileString)
 				&& this.ucChooseConnMigrate.CurrentProfileString!=this.FSessions.CurrentConnectionProfile;
 
