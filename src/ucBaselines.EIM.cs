@@ -380,7 +380,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				// Scope index 3 is the custom filter. Saved filter settings are restored only for
 				// it, and only on the export tab (0) and the migrate tab (2). The import tab has
 				// no filter to restore.
-				if (this.radioGroupSelection.SelectedIndex == 3)
+				if (this.radioGroupSelection.SelectedIndex == TExportImportMigrateScope.Scope_AdHoc)
 				{
 					switch (this.tabControlHeader.SelectedTabPageIndex)
 					{
@@ -668,7 +668,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 		private void frmDeleteAll_OnOpenEIMWindow(System.Object sender, System.EventArgs e)
 		{
 			this.tabControlHeader.SelectedTabPageIndex = 0;
-			this.radioGroupSelection.SelectedIndex = 2;
+			this.radioGroupSelection.SelectedIndex = TExportImportMigrateScope.Scope_Database;
 			this.tlwImportExportMigrate.Activate(true);
 			this.tlwImportExportMigrate.BringToFront();
 			this.tlwImportExportMigrate.Focus();
