@@ -140,12 +140,12 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				case TAction.FixBaseline:
 					try
 					{
-						foreach (DataRow toBeEnabledRow in selectedRows)
+						foreach (DataRow toBeFixedRow in selectedRows)
 						{
-							if (FSessions.CurrentSession.DBAccessHelper.AlterPlanBaselineFixed(toBeEnabledRow[BaselineSession.C_SQL_HANDLE].ToString(),
-							  toBeEnabledRow[BaselineSession.C_PLAN_NAME].ToString(), true, true))
+							if (FSessions.CurrentSession.DBAccessHelper.AlterPlanBaselineFixed(toBeFixedRow[BaselineSession.C_SQL_HANDLE].ToString(),
+							  toBeFixedRow[BaselineSession.C_PLAN_NAME].ToString(), true, true))
 							{
-								toBeEnabledRow[BaselineSession.C_FIXED] = true;
+								toBeFixedRow[BaselineSession.C_FIXED] = true;
 							}
 						}
 					}
@@ -163,12 +163,12 @@ namespace Quest.Tuning.Oracle.OutlineManager
 				case TAction.NotFixBaseline:
 					try
 					{
-						foreach (DataRow toBeDisabledRow in selectedRows)
+						foreach (DataRow toBeUnfixedRow in selectedRows)
 						{
-							if (FSessions.CurrentSession.DBAccessHelper.AlterPlanBaselineFixed(toBeDisabledRow[BaselineSession.C_SQL_HANDLE].ToString(),
-							  toBeDisabledRow[BaselineSession.C_PLAN_NAME].ToString(), false, true))
+							if (FSessions.CurrentSession.DBAccessHelper.AlterPlanBaselineFixed(toBeUnfixedRow[BaselineSession.C_SQL_HANDLE].ToString(),
+							  toBeUnfixedRow[BaselineSession.C_PLAN_NAME].ToString(), false, true))
 							{
-								toBeDisabledRow[BaselineSession.C_FIXED] = false;
+								toBeUnfixedRow[BaselineSession.C_FIXED] = false;
 							}
 						}
 					}
