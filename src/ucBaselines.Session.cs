@@ -338,9 +338,9 @@ namespace Quest.Tuning.Oracle.OutlineManager
         {
             // get eligible handle list firstly.
             // check whether current row is in the eligible handle list
-            List<DataRow> CurrentRowHandleList = GridMultiSelectBehavior.GetRows<DataRow>(gridViewBaselines, TActionScope.asFocused, GetCurrentRowBaseline);
+            List<DataRow> focusedRows = GridMultiSelectBehavior.GetRows<DataRow>(gridViewBaselines, TActionScope.asFocused, GetCurrentRowBaseline);
 
-            foreach (DataRow dataRow in CurrentRowHandleList)
+            foreach (DataRow dataRow in focusedRows)
             {
                 if (FCurrentBaselineSQLHandle == (string)dataRow[BaselineSession.C_SQL_HANDLE] && FCurrentBaselinePlanName == (string)dataRow[BaselineSession.C_PLAN_NAME])
                 {
