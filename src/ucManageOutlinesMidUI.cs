@@ -693,12 +693,12 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
         private void gridViewOutlines_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            bool preyenPaint;
+            bool _Intercepted;
 
             // Multi-select handling may ask for the event to be ignored; in that case the panes
             // keep the current outline.
-            GridMultiSelectBehavior.InterceptFocusedRowChanged(gridViewOutlines, e, out preyenPaint);
-            if (preyenPaint)
+            GridMultiSelectBehavior.InterceptFocusedRowChanged(gridViewOutlines, e, out _Intercepted);
+            if (_Intercepted)
             {
                 return;
             }
