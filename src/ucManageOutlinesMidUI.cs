@@ -979,7 +979,6 @@ namespace Quest.Tuning.Oracle.OutlineManager
             }
 
             object _RetObj = null;
-            Boolean _Success;
 
             switch (AGridAction)
             {
