@@ -1498,14 +1498,14 @@ namespace Quest.Tuning.Oracle.OutlineManager
         /// </summary>
         private Boolean IsCurrentRowOutline(int handle)
         {
-            object _obj = gridViewOutlines.GetRow(handle);
+            object _Row = gridViewOutlines.GetRow(handle);
 
-            if (_obj == null)
+            if (_Row == null)
             {
                 return false;
             }
 
-            return FCurrentCategory == ((TOutlinesRow)_obj).Category && FCurrentOultine == ((TOutlinesRow)_obj).Outline;
+            return FCurrentCategory == ((TOutlinesRow)_Row).Category && FCurrentOultine == ((TOutlinesRow)_Row).Outline;
         }
 
         private void gridViewOutlines_MouseDown(object sender, MouseEventArgs e)
