@@ -832,8 +832,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
             if (!_ProcessingDuplicateActionExist & _ProcessingConcurrentActionExist)
             {
-                string aContent = string.Format("TAction:{0}", aActionWantToPerform.ToString());
-                TLogMessage.SendLog(LogCategory.Informational, aContent);
+                TLogMessage.SendLog(LogCategory.Informational, string.Format("TAction:{0}", aActionWantToPerform.ToString()));
 
                 ShowMessage.Error(rcManagePlan.Error_ConcurrentAction_Content, rcManagePlan.Error_ConcurrentAction_Header, MessageBoxButtons.OK);
             }
