@@ -459,9 +459,9 @@ namespace Quest.Tuning.Oracle.OutlineManager
             // Dispatch COM return
             if (aAction is TPlanDeployementManagerControllerAction)
             {
-                TPlanDeployementManagerControllerAction aControllerAction = (TPlanDeployementManagerControllerAction)aAction;
+                TPlanDeployementManagerControllerAction _ControllerAction = (TPlanDeployementManagerControllerAction)aAction;
 
-                switch (aControllerAction)
+                switch (_ControllerAction)
                 {
                     // Nothing to do while waiting; rows arrive in later Content callbacks, one
                     // batch each.
@@ -1249,34 +1249,34 @@ namespace Quest.Tuning.Oracle.OutlineManager
                     break;
                 case TAction.OpenSQLInInspector:
                     {
-                        WFSOpenSQLInInsp aWFSFromModule = new WFSOpenSQLInInsp();
-                        aWFSFromModule.GroupID = string.Empty;
-                        aWFSFromModule.JobID = string.Empty;
-                        aWFSFromModule.SQLID = string.Empty;
+                        WFSOpenSQLInInsp _WFS = new WFSOpenSQLInInsp();
+                        _WFS.GroupID = string.Empty;
+                        _WFS.JobID = string.Empty;
+                        _WFS.SQLID = string.Empty;
 
-                        ExecuteInController_Dispatcher(TOutlineManagerUIAction.OpenSQLInInspector, aWFSFromModule);
+                        ExecuteInController_Dispatcher(TOutlineManagerUIAction.OpenSQLInInspector, _WFS);
                     }
                     break;
                 case TAction.OptimizeSQLInQueue:
                     {
-                        WFSSQLinQueue aWFS = new WFSSQLinQueue();
-                        aWFS.ConnectionProfile = FSessions.CurrentConnectionProfile;
-                        aWFS.SetSchema = string.Empty;
-                        aWFS.FromModule = TOracleCommon.ProductModule.WFSOutlineMngr;
+                        WFSSQLinQueue _WFS = new WFSSQLinQueue();
+                        _WFS.ConnectionProfile = FSessions.CurrentConnectionProfile;
+                        _WFS.SetSchema = string.Empty;
+                        _WFS.FromModule = TOracleCommon.ProductModule.WFSOutlineMngr;
                         // Selected text is sent when there is any beyond whitespace; otherwise the
                         // whole statement is sent.
                         if (sqlTextEditorCtrl1.SelectedText.Trim() != string.Empty)
                         {
-                            aWFS.SQLText = sqlTextEditorCtrl1.SelectedText;
+                            _WFS.SQLText = sqlTextEditorCtrl1.SelectedText;
                         }
                         else
                         {
-                            aWFS.SQLText = sqlTextEditorCtrl1.SQLText;
+                            _WFS.SQLText = sqlTextEditorCtrl1.SQLText;
                         }
                         // The outline name and its category travel as the object name and owner.
-                        aWFS.NameOfFileOrObject = _SelectedOutlines[0].Outline;
-                        aWFS.PathOrOwner = _SelectedOutlines[0].Category;
-                        ExecuteInController_Dispatcher(TOutlineManagerUIAction.OptimizeSQLInQueue, aWFS);
+                        _WFS.NameOfFileOrObject = _SelectedOutlines[0].Outline;
+                        _WFS.PathOrOwner = _SelectedOutlines[0].Category;
+                        ExecuteInController_Dispatcher(TOutlineManagerUIAction.OptimizeSQLInQueue, _WFS);
                     }
                     break;
                 case TAction.OptimizeSQLInSQLab:
@@ -1287,29 +1287,29 @@ namespace Quest.Tuning.Oracle.OutlineManager
                         {
                             return false;
                         }
-                        WFSSQLToLab aWFS = new WFSSQLToLab();
-                        aWFS.ConnectionProfile = FSessions.CurrentConnectionProfile;
-                        aWFS.SetSchema = string.Empty;
+                        WFSSQLToLab _WFS = new WFSSQLToLab();
+                        _WFS.ConnectionProfile = FSessions.CurrentConnectionProfile;
+                        _WFS.SetSchema = string.Empty;
                         if (sqlTextEditorCtrl1.SelectedText.Trim() != string.Empty)
                         {
-                            aWFS.SQLText = sqlTextEditorCtrl1.SelectedText;
+                            _WFS.SQLText = sqlTextEditorCtrl1.SelectedText;
                         }
                         else
                         {
-                            aWFS.SQLText = sqlTextEditorCtrl1.SQLText;
+                            _WFS.SQLText = sqlTextEditorCtrl1.SQLText;
                         }
                         // The baseline button uses the translate mode; the plain button uses
                         // optimize.
                         switch (AGridAction)
                         {
                             case TAction.OptimizeSQLInSQLab:
-                                aWFS.Mode = LabMode.OptimizeSQL;
+                                _WFS.Mode = LabMode.OptimizeSQL;
                                 break;
                             case TAction.OptimizeSQLInSQLabBaseline:
-                                aWFS.Mode = LabMode.SQLTranslate;
+                                _WFS.Mode = LabMode.SQLTranslate;
                                 break;
                         }
-                        ExecuteInController_Dispatcher(TOutlineManagerUIAction.OptimizeSQLInSQLab, aWFS);
+                        ExecuteInController_Dispatcher(TOutlineManagerUIAction.OptimizeSQLInSQLab, _WFS);
                     }
                     break;
                 default:
