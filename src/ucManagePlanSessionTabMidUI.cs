@@ -291,27 +291,27 @@ namespace Quest.Tuning.Oracle.OutlineManager
         private void ucSessionTabControl1_OnRemoveTab(object sender,
             TabComponent.ucSessionTabHeaderControl.CommonActionEventArgs e)
         {
-            var canClose = true;
+            var cancel = true;
 
             if (e.TagObject != null && e.TagObject is TSessionObject)
             {
-                // The name is inverted here: canClose holds the cancel flag, and OnCheckWorking
+                // cancel starts as the cancel flag, and OnCheckWorking
                 // overwrites it with the in-progress result. True means work is still running, so
                 // the session is kept and e.Cancel stops the removal. False means the session is
                 // closed first and the removal goes ahead.
-                canClose = e.Cancel;
+                cancel = e.Cancel;
                 var tSessionObject = (TSessionObject)e.TagObject;
-                OnCheckWorking(tSessionObject.ParentHandle, ref canClose);
-                if (!canClose)
+                OnCheckWorking(tSessionObject.ParentHandle, ref cancel);
+                if (!cancel)
                 {
-                    CloseTabHandle(tSessionObject, ref canClose);
+                    CloseTabHandle(tSessionObject, ref cancel);
                 }
                 else
                 {
                     ShowMessage.Error(
                         rcOutlineCommon.TheSessionIsWorkingAndCannotBeClosedNow);
                 }
-                e.Cancel = canClose;
+                e.Cancel = cancel;
             }
         }
 
@@ -374,7 +374,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
             InitCreateSessionPopup();
         }
 
-        private void CloseTabHandle(TSessionObject aSessionObject, ref bool canClose)
+        private void CloseTabHandle(TSessionObject aSessionObject, ref bool aCancel)
         {
             var tRec = new TOutlineManagerInfo_Close
             {
@@ -408,20 +408,20 @@ namespace Quest.Tuning.Oracle.OutlineManager
         private void ucSessionTabControl1_OnDeleteTab(object sender,
             TabComponent.ucSessionTabHeaderControl.CommonActionEventArgs e)
         {
-            var canClose = true;
+            var cancel = true;
 
             if (e.TagObject != null && e.TagObject is TSessionObject)
             {
-                canClose = e.Cancel;
+                cancel = e.Cancel;
                 var tSessionObject = (TSessionObject)e.TagObject;
-                OnCheckWorking(tSessionObject.ParentHandle, ref canClose);
+                OnCheckWorking(tSessionObject.ParentHandle, ref cancel);
                 // After this, e.Cancel holds the in-progress result returned by the controller; a
                 // session that is still working is kept, as in the remove handler.
-                if (!canClose)
+                if (!cancel)
                 {
-                    CloseTabHandle(tSessionObject, ref canClose);
+                    CloseTabHandle(tSessionObject, ref cancel);
                 }
-                e.Cancel = canClose;
+                e.Cancel = cancel;
             }
         }
 
@@ -463,16 +463,16 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
         private void ucSessionTabControl1_OnBeforeRemoveAllTab(object sender, List<TabComponent.ucSessionTabHeaderControl.CommonActionEventArgs> e)
         {
-            bool canClose;
+            bool cancel;
             foreach (var item in e)
             {
                 if (item != null && item.TagObject is TSessionObject)
                 {
                     // This stores each session's in-progress result in Cancel for OnRemoveAllTab
                     // to act on.
-                    canClose = item.Cancel;
-                    OnCheckWorking(((TSessionObject)(item.TagObject)).ParentHandle, ref canClose);
-                    item.Cancel = canClose;
+                    cancel = item.Cancel;
+                    OnCheckWorking(((TSessionObject)(item.TagObject)).ParentHandle, ref cancel);
+                    item.Cancel = cancel;
                 }
             }
         }
