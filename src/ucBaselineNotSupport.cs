@@ -36,8 +36,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
       if (aAction is TManagePlanUIToUIAction)
       {
         TManagePlanUIToUIAction ManagePlanUIAction = (TManagePlanUIToUIAction)aAction;
-        string lStr = string.Format("Unhandle case in ExecuteInUIFromUserControl - TManagePlanUIToUIAction: {0}", ManagePlanUIAction.ToString());
-        TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.DEV_Warning, lStr);
+        string lLogMessage = string.Format("Unhandle case in ExecuteInUIFromUserControl - TManagePlanUIToUIAction: {0}", ManagePlanUIAction.ToString());
+        TLogMessage.SendLog(Tuning.Common.Business.DebugLog.LogCategory.DEV_Warning, lLogMessage);
       }
            
       return null;

@@ -67,8 +67,8 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
         public override object ExecuteInUIFromUserControl(object aAction, object bObject)
         {
-            var s = string.Format("ExecuteInUI - ucSQLLabSessionTabMidUI : Action[{0}]", aAction);
-            TLogMessage.SendLog(LogCategory.Debug, s);
+            var logMessage = string.Format("ExecuteInUI - ucSQLLabSessionTabMidUI : Action[{0}]", aAction);
+            TLogMessage.SendLog(LogCategory.Debug, logMessage);
             object res = null;
             // This is recorded before dispatch because PerformClick below runs OnCreateSession,
             // which reads FLastAction to set ForSQLLab and then clears it.
