@@ -130,7 +130,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
                         TOutline_Return lOutline_Return = (TOutline_Return)bObject;
                         // Only returns whose ParentHandle is not -1 are forwarded; a return
                         // carrying -1 is dropped without any update to the tabs.
-                        if (((System.IntPtr)lOutline_Return.ParentHandle) != ((System.IntPtr)(-1)))
+                        if (lOutline_Return.ParentHandle != ((System.IntPtr)(-1)))
                         {
                             ExecuteInUIToUserControl(new TCommandWithCallerID(TManagePlanUIToUIAction.ManagePlanTab_UpdateOutlineObject, TManagePlanUserControl.ucTabMidMidUI), lOutline_Return);
                         }
