@@ -267,18 +267,18 @@ namespace Quest.Tuning.Oracle.OutlineManager
         /// This uses the same handle and thread rules as SetStatusBarText. The visibility change is
         /// lost if the handle is not created yet.
         /// </summary>
-        private void SetStatusBarProgressBar(bool aBool)
+        private void SetStatusBarProgressBar(bool aVisible)
         {
             if (this.IsHandleCreated)
             {
                 if (this.InvokeRequired)
                 {
                     this.Invoke((System.Windows.Forms.MethodInvoker)
-                        delegate { FQueueStatusBar1.SetProgressbarVisible(aBool); });
+                        delegate { FQueueStatusBar1.SetProgressbarVisible(aVisible); });
                 }
                 else
                 {
-                    FQueueStatusBar1.SetProgressbarVisible(aBool);
+                    FQueueStatusBar1.SetProgressbarVisible(aVisible);
                 }
             }
         }
