@@ -267,7 +267,6 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
             if (aAction is TPlanDeployementManagerControllerAction)
             {
-                TPlanDeployementManagerControllerAction action = (TPlanDeployementManagerControllerAction)aAction;
                 return null;
             }
 
