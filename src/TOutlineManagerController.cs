@@ -994,8 +994,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
 
             if (_actionCommand is TOutlineManagerUIAction)
             {
-                var _OutlineManagerAction = (TOutlineManagerUIAction)_actionCommand;
-                switch (_OutlineManagerAction) 
+                switch ((TOutlineManagerUIAction)_actionCommand) 
                 {
                     case TOutlineManagerUIAction.ExportPlanBaseline:
                         break;
@@ -1046,8 +1045,7 @@ namespace Quest.Tuning.Oracle.OutlineManager
             }
             else if (_actionCommand is TBaselineUIAction)
             {
-                var _BaselineAction = (TBaselineUIAction)_actionCommand;
-                switch (_BaselineAction)
+                switch ((TBaselineUIAction)_actionCommand)
                 {
                     case TBaselineUIAction.Baseline_Export:
                         UsageStatistics_ManageBaselines_Export();
