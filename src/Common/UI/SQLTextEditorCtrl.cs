@@ -58,7 +58,7 @@ namespace Quest.Tuning.Common
 		public bool ShowOptimizeInQueueBtn { set { btnOptimizeInQueue.Visible = value; } }
 		public bool ShowOptimizeInSQLabBtn { set { btnOptimizeInSQLab.Visible = btnOptimizeInSQLabBaseline.Visible = value; } }
 		public bool ShowOpenInSQLInspectorMenuItem { set { mnuOpenInSQLInspector.Visible = value; } }
-		// Kept: this editor has no batch, group or repository actions, and optimizes with the defaults.
+		// This editor has no batch, group or repository actions, and optimizes with the defaults.
 		public bool ShowOptimizeBatchMenuItem { get; set; }
 		public bool ShowOptimizeGroupMenuItem { get; set; }
 		public bool ShowSavetoRepositoryBtn { get; set; }

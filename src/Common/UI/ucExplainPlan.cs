@@ -26,7 +26,7 @@ namespace Quest.Tuning.Common
 		public string ActualDBMSXPlan { set { FActualDBMSXPlan = value ?? string.Empty; } }
 		public PanlViewType CurrentViewType { get; set; }
 		public bool IsDBMSXPlanOnly { get; set; }
-		// Kept: this pane has no plan-table or statistics comparison buttons.
+		// This pane has no plan-table or statistics comparison buttons.
 		public bool ForceShowActualStatComparisonButton { get; set; }
 		public bool ShowAllPlanTablesButton { get; set; }
 		public bool ShowAllPlanTablesChecked { get; set; }
