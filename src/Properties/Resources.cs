@@ -1,4 +1,4 @@
-// The module's images. The originals are not to be had: each is a blank, transparent placeholder.
+// The module's images: each is a blank, transparent placeholder.
 using System.Drawing;
 
 namespace Quest.Tuning.Oracle.OutlineManager.Properties
