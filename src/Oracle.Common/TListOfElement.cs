@@ -25,8 +25,8 @@ namespace Quest.Tuning.Oracle.Common
 		{
 		}
 
-		public TListOfElement(T[] aElement)
-			: base(aElement)
+		public TListOfElement(T[] aElements)
+			: base(aElements)
 		{
 		}
 
