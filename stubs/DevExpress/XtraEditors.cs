@@ -211,7 +211,7 @@ namespace DevExpress.XtraEditors
 
 		public object EditValue
 		{
-			get { return SelectedIndex >= 0 ? SelectedItem : (object)Text; }
+			get { return SelectedIndex >= 0 ? SelectedItem : Text; }
 			set
 			{
 				FSetting = true;
