@@ -560,7 +560,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		[Fact]
-		public void S2_TheCustomSQLTextDoesNotStartWithTheFilterHint()
+		public void TheCustomSQLTextDoesNotStartWithTheFilterHint()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
@@ -576,7 +576,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		[Fact]
-		public void S3_ACustomRunByHandleIsShownByHandleAfterASessionSwitch()
+		public void ACustomRunByHandleIsShownByHandleAfterASessionSwitch()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
@@ -596,7 +596,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		[Fact]
-		public void S4_TheQueueTakesTheStatementWithNoBaselineFocused()
+		public void TheQueueTakesTheStatementWithNoBaselineFocused()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
@@ -613,7 +613,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		[Fact]
-		public void S6_ClearSortingWithTheFilterHintShowsAllBaselines()
+		public void ClearSortingWithTheFilterHintShowsAllBaselines()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
@@ -625,7 +625,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		[Fact]
-		public void S9_AfterAnExportTheCheckBoxCellsStillChangeTheirBaseline()
+		public void AfterAnExportTheCheckBoxCellsStillChangeTheirBaseline()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
@@ -641,7 +641,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		}
 
 		[Fact]
-		public void S11_TheCustomHandleListHoldsOnlyTheFocusedConnectionsHandles()
+		public void TheCustomHandleListHoldsOnlyTheFocusedConnectionsHandles()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
@@ -682,7 +682,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			}
 		}
 		[Fact]
-		public void S8_WhoMayViewPlansSeesThePlanOfTheFocusedBaseline()
+		public void WhoMayViewPlansSeesThePlanOfTheFocusedBaseline()
 		{
 			using (UITestHost _Host = new UITestHost())
 			{
