@@ -540,7 +540,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				Assert.Equal("Warning: " + rcBaseline.YouDoNotHavePrivilegeForExport, Assert.Single(_Host.Messages));
 			}
 		}
-		#region slips
+		#region custom export criteria, queue hand-off, clear sorting, check boxes after an export, plan pane
 		// Clicks Clear Sorting in a column header's menu.
 		private static void ClearSorting(ucBaselines aPage)
 		{
