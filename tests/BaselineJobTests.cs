@@ -570,7 +570,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				_Host.WaitUntil(() => View(_Page).DataRowCount == 2, "the baselines of the handle");
 				Assert.Equal(string.Empty, F<TextEdit>(_Page, "edtSQLText_CustomExport").Text);
 				F<RadioGroup>(_Page, "radioGroupSelection").SelectedIndex = 3;
-				Export(_Host, _Page, "bljob_s2");
+				Export(_Host, _Page, "bljob_custom_text");
 				Assert.StartsWith("6 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 			}
 		}
@@ -585,7 +585,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				F<RadioGroup>(_Page, "radioGroupSelection").SelectedIndex = 3;
 				F<RadioGroup>(_Page, "radFilter").SelectedIndex = 1;
 				F<ComboBoxEdit>(_Page, "cmbSQLHandle_CustomExport").Text = C_HANDLE;
-				Export(_Host, _Page, "bljob_s3");
+				Export(_Host, _Page, "bljob_custom_handle");
 				Assert.StartsWith("2 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 				SwitchTo(_Host, "TUNER@ORCL12");
 				SwitchTo(_Host, "TUNER@ORCL11");
@@ -631,7 +631,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
-				Export(_Host, _Page, "bljob_s9");
+				Export(_Host, _Page, "bljob_check_cells");
 				Assert.True(F<BarItem>(_Page, "btnDisableSelectedBaseline").Enabled);
 				ClickCell(_Page, RowOf(_Page, C_PLAN), "grdcolEnabled");
 				Assert.Equal("NO", Column(BaselineSession.C_ENABLED, C_PLAN));
