@@ -316,7 +316,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			Assert.Equal(new[] { "OLJOB_A" }, _Sent);
 		}
 
-		// S4: the rows of a refresh go to the session that asked for them, though the user has
+		// The rows of a refresh go to the session that asked for them, though the user has
 		// switched to another session before they arrive.
 		[Fact]
 		public void RefreshedRowsGoToTheirSessionAfterASwitch()

@@ -136,7 +136,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			}
 		}
 
-		// S2: closing a tab that has not the focus closes its own session, so reopening that
+		// Closing a tab that has not the focus closes its own session, so reopening that
 		// connection reads the outlines again.
 		[Fact]
 		public void ClosingAnotherTabClosesItsSessionAndReopeningReadsAgain()
@@ -164,7 +164,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			}
 		}
 
-		// S3: a closed session's header tab is forgotten; a reopened 11g connection starts on Baselines.
+		// A closed session's header tab is forgotten; a reopened 11g connection starts on Baselines.
 		[Fact]
 		public void ReopenedConnectionStartsOnItsDefaultHeaderTab()
 		{
