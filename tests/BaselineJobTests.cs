@@ -19,7 +19,7 @@ using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 namespace Quest.Tuning.Oracle.OutlineManager.Tests
 {
 	/// <summary>
-	/// The Baselines page's jobs from the start's main window against the Oracle stand-in
+	/// The Baselines page from the start's main window against the Oracle stand-in
 	/// (ORCL11: 6 baselines over 4 SQL handles; ORCL12: 3). Tests that change baselines put them back.
 	/// </summary>
 	public class BaselineJobTests

@@ -19,7 +19,7 @@ using TabComponent = Quest.Tuning.Common.TabComponent;
 namespace Quest.Tuning.Oracle.OutlineManager.Tests
 {
 	/// <summary>
-	/// The outline jobs, in the start's window on a TUNER@ORCL11 session, against the Oracle stand-in.
+	/// The Outlines page, in the start's window on a TUNER@ORCL11 session, against the Oracle stand-in.
 	/// Each test works on outlines of its own (OLJOB%) and removes them afterwards.
 	/// </summary>
 	public class OutlineJobTests : IDisposable

@@ -13,7 +13,7 @@ using TabComponent = Quest.Tuning.Common.TabComponent;
 
 namespace Quest.Tuning.Oracle.OutlineManager.Tests
 {
-	// The start and session jobs, in the start's window against the Oracle stand-in.
+	// The start and the sessions, in the start's window against the Oracle stand-in.
 	public class SessionJobTests
 	{
 		private const string C_TUNER10 = "TUNER/tuner@ORCL10";
