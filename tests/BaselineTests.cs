@@ -22,7 +22,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 	/// The Baselines page from the start's main window against the Oracle stand-in
 	/// (ORCL11: 6 baselines over 4 SQL handles; ORCL12: 3). Tests that change baselines put them back.
 	/// </summary>
-	public class BaselineJobTests
+	public class BaselineTests
 	{
 		private const string C_TUNER11 = "TUNER/tuner@ORCL11";
 		private const string C_HANDLE = "SQL_1a2b3c4d5e6f7003";

@@ -14,7 +14,7 @@ using TabComponent = Quest.Tuning.Common.TabComponent;
 namespace Quest.Tuning.Oracle.OutlineManager.Tests
 {
 	// The start and the sessions, in the start's window against the Oracle stand-in.
-	public class SessionJobTests
+	public class SessionTests
 	{
 		private const string C_TUNER10 = "TUNER/tuner@ORCL10";
 

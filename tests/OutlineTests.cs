@@ -22,7 +22,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 	/// The Outlines page, in the start's window on a TUNER@ORCL11 session, against the Oracle stand-in.
 	/// Each test works on outlines of its own (OLJOB%) and removes them afterwards.
 	/// </summary>
-	public class OutlineJobTests : IDisposable
+	public class OutlineTests : IDisposable
 	{
 		private const string C_ORCL11 = "TUNER/tuner@ORCL11";
 
@@ -30,7 +30,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		private ucManageOutlinesMidUI FPage;
 		private GridView FView;
 
-		public OutlineJobTests()
+		public OutlineTests()
 		{
 			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLJOB%'");
 			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLJOB%'");
