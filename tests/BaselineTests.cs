@@ -278,10 +278,10 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			using (UITestHost _Host = new UITestHost())
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
-				Run("BEGIN DBMS_SPM.CREATE_STGTAB_BASELINE('BLJOB_STGTAB', NULL, NULL); END;");
+				Run("BEGIN DBMS_SPM.CREATE_STGTAB_BASELINE('BLTEST_STGTAB', NULL, NULL); END;");
 				try
 				{
-					Run("BEGIN :n := DBMS_SPM.PACK_STGTAB_BASELINE('BLJOB_STGTAB', NULL, NULL, :p, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL); END;");
+					Run("BEGIN :n := DBMS_SPM.PACK_STGTAB_BASELINE('BLTEST_STGTAB', NULL, NULL, :p, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL); END;");
 					View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
 					ClickMenu(_Page, "popBaselines", "btnDeleteSelectedBaseline");
 					Assert.Equal("Warning: " + rcBaseline.DeleteSelectedPlans, Assert.Single(_Host.Messages));
@@ -291,8 +291,8 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				}
 				finally
 				{
-					Run("BEGIN :n := DBMS_SPM.UNPACK_STGTAB_BASELINE('BLJOB_STGTAB', NULL, NULL, :p, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL); END;");
-					Run("DROP TABLE BLJOB_STGTAB");
+					Run("BEGIN :n := DBMS_SPM.UNPACK_STGTAB_BASELINE('BLTEST_STGTAB', NULL, NULL, :p, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL); END;");
+					Run("DROP TABLE BLTEST_STGTAB");
 				}
 			}
 		}
@@ -396,7 +396,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
-				string _File = Export(_Host, _Page, "bljob_export");
+				string _File = Export(_Host, _Page, "bltest_export");
 				Assert.StartsWith("1 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 				Assert.Contains(C_PLAN, File.ReadAllText(_File));
 			}
@@ -409,7 +409,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
-				string _File = Export(_Host, _Page, "bljob_import");
+				string _File = Export(_Host, _Page, "bltest_import");
 				using (TDBAccessHelper _DB = new TDBAccessHelper(C_TUNER11))
 					Assert.True(_DB.DeletePlanBaseline(C_HANDLE, C_PLAN, true));
 
@@ -535,7 +535,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				Assert.False(F<BarItem>(_Page, "btnDisableSelectedBaseline").Enabled);
 				ClickCell(_Page, RowOf(_Page, C_PLAN), "grdcolEnabled");
 				Assert.Equal("YES", Column(BaselineSession.C_ENABLED, C_PLAN));
-				F<TextEdit>(_Page, "txtEdtFilePathExport").Text = DumpFile("bljob_viewer");
+				F<TextEdit>(_Page, "txtEdtFilePathExport").Text = DumpFile("bltest_viewer");
 				Click(_Page, "btnEIMExport");
 				Assert.Equal("Warning: " + rcBaseline.YouDoNotHavePrivilegeForExport, Assert.Single(_Host.Messages));
 			}
@@ -570,7 +570,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				_Host.WaitUntil(() => View(_Page).DataRowCount == 2, "the baselines of the handle");
 				Assert.Equal(string.Empty, F<TextEdit>(_Page, "edtSQLText_CustomExport").Text);
 				F<RadioGroup>(_Page, "radioGroupSelection").SelectedIndex = 3;
-				Export(_Host, _Page, "bljob_custom_text");
+				Export(_Host, _Page, "bltest_custom_text");
 				Assert.StartsWith("6 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 			}
 		}
@@ -585,7 +585,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				F<RadioGroup>(_Page, "radioGroupSelection").SelectedIndex = 3;
 				F<RadioGroup>(_Page, "radFilter").SelectedIndex = 1;
 				F<ComboBoxEdit>(_Page, "cmbSQLHandle_CustomExport").Text = C_HANDLE;
-				Export(_Host, _Page, "bljob_custom_handle");
+				Export(_Host, _Page, "bltest_custom_handle");
 				Assert.StartsWith("2 plan(s) exported", F<Label>(_Page, "lblExportMsg").Text);
 				SwitchTo(_Host, "TUNER@ORCL12");
 				SwitchTo(_Host, "TUNER@ORCL11");
@@ -631,7 +631,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
-				Export(_Host, _Page, "bljob_check_cells");
+				Export(_Host, _Page, "bltest_check_cells");
 				Assert.True(F<BarItem>(_Page, "btnDisableSelectedBaseline").Enabled);
 				ClickCell(_Page, RowOf(_Page, C_PLAN), "grdcolEnabled");
 				Assert.Equal("NO", Column(BaselineSession.C_ENABLED, C_PLAN));
@@ -668,7 +668,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				ucBaselines _Page = Open(_Host, "TUNER", "ORCL11");
 				Assert.Contains("Plan hash value", PlanText(_Page));
 				// The stand-in's plan lines go missing: DBMS_XPLAN fails.
-				Run("RENAME TABLE STANDIN_PLAN_LINES TO BLJOB_PLAN_LINES");
+				Run("RENAME TABLE STANDIN_PLAN_LINES TO BLTEST_PLAN_LINES");
 				try
 				{
 					View(_Page).FocusedRowHandle = RowOf(_Page, C_PLAN);
@@ -677,7 +677,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				}
 				finally
 				{
-					Run("RENAME TABLE BLJOB_PLAN_LINES TO STANDIN_PLAN_LINES");
+					Run("RENAME TABLE BLTEST_PLAN_LINES TO STANDIN_PLAN_LINES");
 				}
 			}
 		}

@@ -20,7 +20,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 {
 	/// <summary>
 	/// The Outlines page, in the start's window on a TUNER@ORCL11 session, against the Oracle stand-in.
-	/// Each test works on outlines of its own (OLJOB%) and removes them afterwards.
+	/// Each test works on outlines of its own (OLTEST%) and removes them afterwards.
 	/// </summary>
 	public class OutlineTests : IDisposable
 	{
@@ -32,19 +32,19 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 
 		public OutlineTests()
 		{
-			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLJOB%'");
-			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLJOB%'");
+			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLTEST%'");
+			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLTEST%'");
 			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES "
-				+ "('OLJOB_A', 'HR', 'OLJOB', 'USED', 'SELECT A FROM T', 'ENABLED'), ('OLJOB_B', 'HR', 'OLJOB', 'UNUSED', 'SELECT B FROM T', 'ENABLED')");
-			Execute("INSERT INTO DBA_OUTLINE_HINTS (NAME, OWNER, NODE, STAGE, JOIN_POS, HINT) VALUES ('OLJOB_A', 'HR', 1, 1, 0, 'FULL(T)'), ('OLJOB_A', 'HR', 1, 1, 1, 'NO_EXPAND')");
+				+ "('OLTEST_A', 'HR', 'OLTEST', 'USED', 'SELECT A FROM T', 'ENABLED'), ('OLTEST_B', 'HR', 'OLTEST', 'UNUSED', 'SELECT B FROM T', 'ENABLED')");
+			Execute("INSERT INTO DBA_OUTLINE_HINTS (NAME, OWNER, NODE, STAGE, JOIN_POS, HINT) VALUES ('OLTEST_A', 'HR', 1, 1, 0, 'FULL(T)'), ('OLTEST_A', 'HR', 1, 1, 1, 'NO_EXPAND')");
 			FHost = new UITestHost();
 		}
 
 		public void Dispose()
 		{
 			FHost.Dispose();
-			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLJOB%'");
-			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLJOB%'");
+			Execute("DELETE FROM DBA_OUTLINE_HINTS WHERE NAME LIKE 'OLTEST%'");
+			Execute("DELETE FROM DBA_OUTLINES WHERE NAME LIKE 'OLTEST%'");
 		}
 
 		#region helpers
@@ -79,7 +79,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		/// <summary>
 		/// Opens a session on ORCL11 and clicks the Outlines header tab; waits for aOutline.
 		/// </summary>
-		private void OpenOutlines(string aOutline = "OLJOB_B")
+		private void OpenOutlines(string aOutline = "OLTEST_B")
 		{
 			FHost.CreateSession("TUNER", "tuner", "ORCL11");
 			UITestHost.Find<TabControl>(FHost.MainForm, "xtraTabControl2").SelectedIndex = 1;
@@ -159,13 +159,13 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		{
 			OpenOutlines();
 			Assert.Equal("Category", FView.GroupedColumns[0].FieldName);
-			Assert.Equal("OLJOB", Row(Handle("OLJOB_A")).Category);
+			Assert.Equal("OLTEST", Row(Handle("OLTEST_A")).Category);
 			Assert.Equal(Count(), FView.DataRowCount);
 
-			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_C', 'HR', 'OLJOB2', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
+			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLTEST_C', 'HR', 'OLTEST2', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
 			Click("btnRefresh");
-			FHost.WaitUntil(() => Handle("OLJOB_C") >= 0, "OLJOB_C after refresh");
-			Assert.Equal("OLJOB2", Row(Handle("OLJOB_C")).Category);
+			FHost.WaitUntil(() => Handle("OLTEST_C") >= 0, "OLTEST_C after refresh");
+			Assert.Equal("OLTEST2", Row(Handle("OLTEST_C")).Category);
 		}
 
 		// Closing another session closes that session's query, not the one this grid pages through.
@@ -174,12 +174,12 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		{
 			TBaselineEngDLL _Engine = (TBaselineEngDLL)TOutlineManagerController.getOutlineManagerController(null).Engines[0];
 			for (int i = 0; i < 30; i++)
-				Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_P" + i.ToString("00") + "', 'HR', 'OLJOB', 'UNUSED', 'SELECT 1 FROM T', 'ENABLED')");
+				Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLTEST_P" + i.ToString("00") + "', 'HR', 'OLTEST', 'UNUSED', 'SELECT 1 FROM T', 'ENABLED')");
 			_Engine.BatchSize = 20;
 			try
 			{
 				FHost.CreateSession("TUNER", "tuner", "ORCL10");
-				OpenOutlines("OLJOB_A");
+				OpenOutlines("OLTEST_A");
 				FHost.WaitUntil(() => FView.DataRowCount == 20, "first batch");
 				TabComponent.ucSessionTabHeaderControl _Tabs = FHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl;
 				((Button)_Tabs.GetTabPage(0).Controls[1]).PerformClick();
@@ -200,8 +200,8 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		public void FocusedOutlineShowsItsSQLTextAndHints()
 		{
 			OpenOutlines();
-			Focus("OLJOB_B");
-			Focus("OLJOB_A");
+			Focus("OLTEST_B");
+			Focus("OLTEST_A");
 			Assert.Equal("SELECT A FROM T", UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1").SQLText);
 			TreeList _Hints = UITestHost.Find<TreeList>(FPage, "trlstOutlineHints");
 			Assert.Equal(2, _Hints.Nodes.Count);
@@ -222,61 +222,61 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 						if (_Item.Text == "Group By This Column")
 							_Item.PerformClick();
 			Assert.Equal("Outline", FView.GroupedColumns[FView.GroupCount - 1].FieldName);
-			TOutlinesRow _Row = Focus("OLJOB_A");
-			FHost.Answer<RenameDialog>(d => { UITestHost.Find<TextBox>(d).Text = "OLJOB_R"; ((Button)d.AcceptButton).PerformClick(); });
+			TOutlinesRow _Row = Focus("OLTEST_A");
+			FHost.Answer<RenameDialog>(d => { UITestHost.Find<TextBox>(d).Text = "OLTEST_R"; ((Button)d.AcceptButton).PerformClick(); });
 			Click("btnRenameOutline");
-			FHost.WaitUntil(() => _Row.Outline == "OLJOB_R", "renamed row");
-			Assert.Equal("OLJOB", Column("CATEGORY", "OLJOB_R"));
+			FHost.WaitUntil(() => _Row.Outline == "OLTEST_R", "renamed row");
+			Assert.Equal("OLTEST", Column("CATEGORY", "OLTEST_R"));
 		}
 
 		[Fact]
 		public void RenameInTheCell()
 		{
 			OpenOutlines();
-			TOutlinesRow _Row = Focus("OLJOB_A");
+			TOutlinesRow _Row = Focus("OLTEST_A");
 			Click("btnRenameOutline");
 			// An empty name is refused once and the editor opens again on the same row.
 			TypeInCell("", true);
 			FHost.WaitUntil(() => FHost.Messages.Count > 0, "the message");
 			Assert.Equal(new[] { "Error: The outline name cannot be empty." }, FHost.Messages);
-			TypeInCell("OLJOB_S", true);
-			Assert.Equal("OLJOB_S", _Row.Outline);
-			Assert.Equal("OLJOB", Column("CATEGORY", "OLJOB_S"));
-			Assert.Equal("", Column("CATEGORY", "OLJOB_A"));
+			TypeInCell("OLTEST_S", true);
+			Assert.Equal("OLTEST_S", _Row.Outline);
+			Assert.Equal("OLTEST", Column("CATEGORY", "OLTEST_S"));
+			Assert.Equal("", Column("CATEGORY", "OLTEST_A"));
 		}
 
 		[Fact]
 		public void ChangeCategoryInTheDialog()
 		{
 			OpenOutlines();
-			TOutlinesRow _Row = Focus("OLJOB_A");
-			FHost.Answer<ChangeCategoryDialog>(d => { UITestHost.Find<ComboBoxEdit>(d).Text = "oljob2"; UITestHost.Find<SimpleButton>(d, "buttonOk").PerformClick(); });
+			TOutlinesRow _Row = Focus("OLTEST_A");
+			FHost.Answer<ChangeCategoryDialog>(d => { UITestHost.Find<ComboBoxEdit>(d).Text = "oltest2"; UITestHost.Find<SimpleButton>(d, "buttonOk").PerformClick(); });
 			Click("btnMoveOutline");
-			FHost.WaitUntil(() => _Row.Category == "OLJOB2", "moved row");
-			Assert.Equal("OLJOB2", Column("CATEGORY", "OLJOB_A"));
+			FHost.WaitUntil(() => _Row.Category == "OLTEST2", "moved row");
+			Assert.Equal("OLTEST2", Column("CATEGORY", "OLTEST_A"));
 		}
 
 		[Fact]
 		public void ChangeCategoryInTheCell()
 		{
 			OpenOutlines();
-			TOutlinesRow _Row = Focus("OLJOB_A");
+			TOutlinesRow _Row = Focus("OLTEST_A");
 			FView.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(FPage, "grdcolCategory");
 			FView.ShowEditor();
-			TypeInCell("OLJOB3");
-			FHost.WaitUntil(() => _Row.Category == "OLJOB3", "moved row");
-			Assert.Equal("OLJOB3", Column("CATEGORY", "OLJOB_A"));
+			TypeInCell("OLTEST3");
+			FHost.WaitUntil(() => _Row.Category == "OLTEST3", "moved row");
+			Assert.Equal("OLTEST3", Column("CATEGORY", "OLTEST_A"));
 		}
 
 		[Fact]
 		public void DropAfterConfirmation()
 		{
 			OpenOutlines();
-			Focus("OLJOB_A");
+			Focus("OLTEST_A");
 			Click("btnDropOutline");
-			FHost.WaitUntil(() => Handle("OLJOB_A") < 0, "dropped row");
+			FHost.WaitUntil(() => Handle("OLTEST_A") < 0, "dropped row");
 			Assert.Contains(FHost.Messages, m => m.Contains("delete the selected outlines"));
-			Assert.Equal("", Column("NAME", "OLJOB_A"));
+			Assert.Equal("", Column("NAME", "OLTEST_A"));
 			Assert.Equal(Row(FView.FocusedRowHandle).SQLText, UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1").SQLText);
 		}
 
@@ -284,10 +284,10 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		public void ResetUsedFlag()
 		{
 			OpenOutlines();
-			TOutlinesRow _Row = Focus("OLJOB_A");
+			TOutlinesRow _Row = Focus("OLTEST_A");
 			Click("btnResetUsedFlag");
 			FHost.WaitUntil(() => _Row.Used.ToUpper() == "NO", "used flag reset");
-			Assert.Equal("UNUSED", Column("USED", "OLJOB_A"));
+			Assert.Equal("UNUSED", Column("USED", "OLTEST_A"));
 		}
 
 		[Fact]
@@ -304,8 +304,8 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			};
 			try
 			{
-				TOutlinesRow _Row = Focus("OLJOB_A");
-				FView.SelectRow(Handle("OLJOB_B"));
+				TOutlinesRow _Row = Focus("OLTEST_A");
+				FView.SelectRow(Handle("OLTEST_B"));
 				Click("btnResetUsedFlag");
 				FHost.WaitUntil(() => _Row.Used.ToUpper() == "NO", "used flag reset");
 			}
@@ -313,7 +313,7 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 			{
 				BaseUserControlMidLvl.ExecuteInController_Dispatcher = _Dispatch;
 			}
-			Assert.Equal(new[] { "OLJOB_A" }, _Sent);
+			Assert.Equal(new[] { "OLTEST_A" }, _Sent);
 		}
 
 		// The rows of a refresh go to the session that asked for them, though the user has
@@ -323,11 +323,11 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		{
 			OpenOutlines();
 			FHost.CreateSession("TUNER", "tuner", "ORCL10");
-			FHost.WaitUntil(() => FView.DataRowCount > 0 && Handle("OLJOB_A") < 0, "ORCL10's outlines");
+			FHost.WaitUntil(() => FView.DataRowCount > 0 && Handle("OLTEST_A") < 0, "ORCL10's outlines");
 			int _Count10 = FView.DataRowCount;
 			TabComponent.ucSessionTabHeaderControl _Tabs = FHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl;
 			((RadioButton)_Tabs.GetTabPage(0).Controls[0]).PerformClick();
-			FHost.WaitUntil(() => Handle("OLJOB_A") >= 0, "ORCL11's outlines again");
+			FHost.WaitUntil(() => Handle("OLTEST_A") >= 0, "ORCL11's outlines again");
 
 			Click("btnRefresh", false);
 			((RadioButton)_Tabs.GetTabPage(1).Controls[0]).PerformClick();
@@ -336,24 +336,24 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				UITestHost.Pump();
 			Assert.Equal(_Count10, FView.DataRowCount);
 			((RadioButton)_Tabs.GetTabPage(0).Controls[0]).PerformClick();
-			FHost.WaitUntil(() => Handle("OLJOB_A") >= 0, "ORCL11's refreshed outlines");
+			FHost.WaitUntil(() => Handle("OLTEST_A") >= 0, "ORCL11's refreshed outlines");
 			// ORCL11's refresh is done, so it refreshes again.
-			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLJOB_C', 'HR', 'OLJOB', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
+			Execute("INSERT INTO DBA_OUTLINES (NAME, OWNER, CATEGORY, USED, SQL_TEXT, ENABLED) VALUES ('OLTEST_C', 'HR', 'OLTEST', 'UNUSED', 'SELECT C FROM T', 'ENABLED')");
 			Click("btnRefresh");
-			FHost.WaitUntil(() => Handle("OLJOB_C") >= 0, "OLJOB_C after the second refresh");
+			FHost.WaitUntil(() => Handle("OLTEST_C") >= 0, "OLTEST_C after the second refresh");
 		}
 
 		[Fact]
 		public void SwitchingSessionsBringsBackTheFocusedOutline()
 		{
 			OpenOutlines();
-			Focus("OLJOB_B");
+			Focus("OLTEST_B");
 			Assert.NotEqual(0, FView.FocusedRowHandle);
 			FHost.CreateSession("TUNER", "tuner", "ORCL10");
-			FHost.WaitUntil(() => FView.DataRowCount > 0 && Handle("OLJOB_A") < 0, "ORCL10's outlines");
+			FHost.WaitUntil(() => FView.DataRowCount > 0 && Handle("OLTEST_A") < 0, "ORCL10's outlines");
 			((RadioButton)FHost.Find<ucManagePlanSessionTabMidUI>().SessionTabControl.GetTabPage(0).Controls[0]).PerformClick();
-			FHost.WaitUntil(() => Handle("OLJOB_A") >= 0, "ORCL11's outlines again");
-			Assert.Equal(Handle("OLJOB_B"), FView.FocusedRowHandle);
+			FHost.WaitUntil(() => Handle("OLTEST_A") >= 0, "ORCL11's outlines again");
+			Assert.Equal(Handle("OLTEST_B"), FView.FocusedRowHandle);
 			Assert.Equal("SELECT B FROM T", UITestHost.Find<SQLTextEditorCtrl>(FPage, "sqlTextEditorCtrl1").SQLText);
 		}
 
@@ -371,14 +371,14 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 				UITestHost.Find<CheckEdit>(_Value.Properties.PopupControl, "radTrue").Checked = true;
 				LookUpEdit _Category = UITestHost.Find<LookUpEdit>(_Value.Properties.PopupControl, "lookUpEdit_Category");
 				_Category.Focus();
-				_Category.SelectedItem = "OLJOB";
+				_Category.SelectedItem = "OLTEST";
 				Button _Set = UITestHost.Find<Button>(_Value.Properties.PopupControl, "btnSetUseStoredOutline");
 				_Set.Focus();
 				UITestHost.Pump();
 				_Set.PerformClick();
 				UITestHost.Pump();
-				Assert.Equal("OLJOB", Scalar("SELECT VALUE FROM V$SYSTEM_PARAMETER WHERE NAME = :name", "use_stored_outlines"));
-				Assert.Contains("OLJOB", UITestHost.Find<Control>(_Config, "lblLastModified").Text);
+				Assert.Equal("OLTEST", Scalar("SELECT VALUE FROM V$SYSTEM_PARAMETER WHERE NAME = :name", "use_stored_outlines"));
+				Assert.Contains("OLTEST", UITestHost.Find<Control>(_Config, "lblLastModified").Text);
 				// Opened again, the popup asks for a fresh choice.
 				_Value.ShowPopup();
 				UITestHost.Pump();
@@ -398,14 +398,14 @@ namespace Quest.Tuning.Oracle.OutlineManager.Tests
 		{
 			TModuleStandIn[] _Modules = TModuleStandIn.RegisterAll();
 			OpenOutlines();
-			Focus("OLJOB_A");
+			Focus("OLTEST_A");
 			ClickSQLButton("Optimize in SQL Lab");
 			ClickSQLButton("Optimize Baseline in SQL Lab");
 			ClickSQLButton("Optimize in Queue");
 			FHost.WaitUntil(() => _Modules[1].Received.Count > 0, "the queue's hand-off");
 			Assert.Contains("mode " + LabMode.OptimizeSQL + ", connection " + C_ORCL11 + ", schema , statement SELECT A FROM T", _Modules[0].Received[_Modules[0].Received.Count - 2]);
 			Assert.Contains("mode " + LabMode.SQLTranslate, _Modules[0].Received[_Modules[0].Received.Count - 1]);
-			Assert.Contains("object OLJOB.OLJOB_A, statement SELECT A FROM T", _Modules[1].Received[_Modules[1].Received.Count - 1]);
+			Assert.Contains("object OLTEST.OLTEST_A, statement SELECT A FROM T", _Modules[1].Received[_Modules[1].Received.Count - 1]);
 		}
 	}
 }
